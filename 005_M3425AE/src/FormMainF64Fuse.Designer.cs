@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using System.Drawing;
+using System.Resources;
+using StartupLib;
+using ModbusProtocol;
+using BasicControls;
+using CommunicationDll;
+using Setpoint;
+using DeviceDataSet;
+using GuiController;
+
+
+namespace M3425AE
+{
+    public partial class FormMainF64Fuse
+    {
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Text = "FormMainTarget";
+        }
+    }
+}

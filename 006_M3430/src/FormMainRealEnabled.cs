@@ -1,0 +1,30 @@
+using BasicCalculations;
+using BasicCalculations.Types;
+using BasicControls.CommExtensions;
+using CommDLL;
+using LogicDll;
+using DAO;
+using DeviceDataSet;
+using TimeSldProtocol;
+using M3430_SLD;
+using Setpoint;
+using System.Windows.Forms;
+
+namespace M3430
+{
+    public class FormMainRealEnabled : FormMain
+    {
+        public FormMainRealEnabled()
+        {
+        }
+
+        /// <summary>
+        /// Performs only the shared start-up from FormMain, with no firmware-dependent setpoint
+        /// lookup afterward, unlike FormMainReal.
+        /// </summary>
+        protected override void Initialize()
+        {
+            base.Initialize();
+        }
+    }
+}
