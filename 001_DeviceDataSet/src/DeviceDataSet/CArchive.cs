@@ -6,7 +6,7 @@ using Setpoint;
 using System.Xml;
 using System.IO;
 using System.Globalization;
-using CDeviceControl;
+using static DeviceDataSet.CDeviceControl;
 
 namespace DeviceDataSet
 {
