@@ -1,0 +1,390 @@
+// RelayStandIn: a stand-in relay for the program's tests and manual tries.
+// It is not a device implementation: it answers Modbus RTU frames sent over TCP on
+// 127.0.0.1 only, from its register memory and the few rules written below.
+
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace RelayStandIn
+{
+    /// <summary>A stand-in relay: 65536 holding registers served over Modbus RTU frames on a loopback TCP port.</summary>
+    public sealed class CRelayStandIn : IDisposable
+    {
+        private const byte ExceptionIllegalFunction = 0x01;
+        private const byte ExceptionIllegalValue = 0x03;
+
+        private readonly object m_Lock = new object();
+        private readonly ushort[] m_Registers = new ushort[65536];
+        private readonly Dictionary<string, int> m_Names = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        private readonly List<TcpClient> m_Clients = new List<TcpClient>();
+        private readonly int m_DefaultAddress;
+        private readonly int m_CommCode;
+        private readonly int m_AddressRegister;
+        private readonly int m_LockRegister;
+        private readonly int m_UnlockRegister;
+        private readonly int m_ExtUnlockRegister;
+        private TcpListener m_Listener;
+        private byte m_NextException;
+
+        /// <summary>
+        /// Loads the database (when given), then sets the identity registers, PASS3, ADDRESS and the comm lock.
+        /// </summary>
+        /// <param name="port">TCP port on 127.0.0.1; 0 picks a free one (see <see cref="Port"/> after <see cref="Start"/>).</param>
+        /// <param name="databasePath">Setpoint database XML, or null for all registers 0.</param>
+        /// <param name="deviceId">Register 0; default is the database root ID.</param>
+        /// <param name="version">"NN.NN.NN": register 3 = major*100+minor, register 4 = patch.</param>
+        /// <param name="address">Device address; also written to ADDRESS/ADDRESS when the database has it.</param>
+        /// <param name="commCode">Comm access code; 0 means no comm lock.</param>
+        /// <param name="password3">Overrides ACCESS/PASS3 when given.</param>
+        public CRelayStandIn(int port, string databasePath = null, int? deviceId = null, string version = "01.00.00",
+            int? address = null, int commCode = 0, int? password3 = null)
+        {
+            Port = port;
+            m_DefaultAddress = address ?? 1;
+            m_CommCode = commCode;
+
+            int rootId = databasePath == null ? 0 : CSetpointDatabase.Load(databasePath, m_Registers, m_Names);
+
+            string[] parts = (version ?? "").Split('.');
+            if (parts.Length != 3)
+            {
+                throw new ArgumentException("version must be NN.NN.NN", nameof(version));
+            }
+            m_Registers[0] = (ushort)((deviceId ?? rootId) & 0xFFFF);
+            m_Registers[3] = (ushort)(ParseVersionPart(parts[0]) * 100 + ParseVersionPart(parts[1]));
+            m_Registers[4] = (ushort)ParseVersionPart(parts[2]);
+
+            int pass3 = Register("ACCESS", "PASS3");
+            if (password3.HasValue && pass3 >= 0)
+            {
+                m_Registers[pass3] = (ushort)password3.Value;
+            }
+            m_AddressRegister = Register("ADDRESS", "ADDRESS");
+            if (address.HasValue && m_AddressRegister >= 0)
+            {
+                m_Registers[m_AddressRegister] = (ushort)address.Value;
+            }
+            m_LockRegister = Register("COMACCESS", "LOCK");
+            m_UnlockRegister = Register("COMACCESS", "UNLOCK");
+            m_ExtUnlockRegister = Register("COMACCESS", "EXTUNLOCK");
+            if (m_LockRegister >= 0)
+            {
+                m_Registers[m_LockRegister] = (ushort)(CommLockActive ? 1 : 0);
+            }
+        }
+
+        /// <summary>The bound port once started (the requested one before).</summary>
+        public int Port { get; private set; }
+
+        /// <summary>Test hook: when true, requests are read but never answered.</summary>
+        public bool Silent { get; set; }
+
+        private bool CommLockActive => m_CommCode != 0 && m_LockRegister >= 0 && m_UnlockRegister >= 0;
+
+        /// <summary>Test hook: the next request for this device gets exception <paramref name="code"/> (0 cancels).</summary>
+        public void FailNextRequest(byte code)
+        {
+            lock (m_Lock)
+            {
+                m_NextException = code;
+            }
+        }
+
+        /// <summary>Register of setpoint GROUP/ID (case-insensitive), or -1 if the database has none.</summary>
+        public int Register(string group, string id)
+        {
+            return m_Names.TryGetValue(group + "/" + id, out int register) ? register : -1;
+        }
+
+        public ushort GetRegister(int register)
+        {
+            lock (m_Lock)
+            {
+                return m_Registers[register];
+            }
+        }
+
+        /// <summary>Sets a register directly (no rules applied).</summary>
+        public void SetRegister(int register, ushort value)
+        {
+            lock (m_Lock)
+            {
+                m_Registers[register] = value;
+            }
+        }
+
+        /// <summary>Starts listening on 127.0.0.1; each connection is served on its own thread.</summary>
+        public void Start()
+        {
+            m_Listener = new TcpListener(IPAddress.Loopback, Port);
+            m_Listener.Start();
+            Port = ((IPEndPoint)m_Listener.LocalEndpoint).Port;
+            new Thread(AcceptLoop) { IsBackground = true, Name = "RelayStandIn accept" }.Start();
+        }
+
+        /// <summary>Stops listening and closes the open connections.</summary>
+        public void Stop()
+        {
+            m_Listener?.Stop();
+            lock (m_Clients)
+            {
+                foreach (TcpClient client in m_Clients)
+                {
+                    client.Close();
+                }
+                m_Clients.Clear();
+            }
+        }
+
+        public void Dispose()
+        {
+            Stop();
+        }
+
+        private void AcceptLoop()
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = m_Listener.AcceptTcpClient();
+                    lock (m_Clients)
+                    {
+                        m_Clients.Add(client);
+                    }
+                    new Thread(() => Serve(client)) { IsBackground = true, Name = "RelayStandIn client" }.Start();
+                }
+            }
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
+            {
+            }
+        }
+
+        private void Serve(TcpClient client)
+        {
+            lock (m_Lock)
+            {
+                if (CommLockActive)
+                {
+                    m_Registers[m_LockRegister] = 1;
+                }
+            }
+            try
+            {
+                NetworkStream stream = client.GetStream();
+                byte[] request;
+                while ((request = ReadFrame(client, stream)) != null)
+                {
+                    byte[] reply = Answer(request);
+                    if (reply != null)
+                    {
+                        stream.Write(reply, 0, reply.Length);
+                    }
+                }
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is InvalidOperationException)
+            {
+            }
+            finally
+            {
+                lock (m_Clients)
+                {
+                    m_Clients.Remove(client);
+                }
+                client.Close();
+            }
+        }
+
+        /// <summary>Reads one request: 2 bytes, then the rest whose length the function tells. Null when the client closed.</summary>
+        private static byte[] ReadFrame(TcpClient client, NetworkStream stream)
+        {
+            MemoryStream frame = new MemoryStream();
+            if (!ReadInto(stream, frame, 2))
+            {
+                return null;
+            }
+            bool complete;
+            switch (frame.GetBuffer()[1])
+            {
+                case 0x03:
+                case 0x05:
+                case 0x06:
+                    complete = ReadInto(stream, frame, 6);
+                    break;
+                case 0x41:
+                    complete = ReadInto(stream, frame, 4);
+                    break;
+                case 0x10:
+                    complete = ReadInto(stream, frame, 5) && ReadInto(stream, frame, frame.GetBuffer()[6] + 2);
+                    break;
+                default:
+                    // Unknown length: take whatever has arrived shortly after.
+                    Thread.Sleep(50);
+                    complete = ReadInto(stream, frame, Math.Min(client.Available, 256));
+                    break;
+            }
+            return complete ? frame.ToArray() : null;
+        }
+
+        private static bool ReadInto(NetworkStream stream, MemoryStream frame, int count)
+        {
+            byte[] buffer = new byte[count];
+            int done = 0;
+            while (done < count)
+            {
+                int read = stream.Read(buffer, done, count - done);
+                if (read <= 0)
+                {
+                    return false;
+                }
+                done += read;
+            }
+            frame.Write(buffer, 0, count);
+            return true;
+        }
+
+        /// <summary>The reply to a request, or null for no reply (bad CRC, other address, silent).</summary>
+        private byte[] Answer(byte[] request)
+        {
+            int length = request.Length;
+            if (length < 4 || Crc16(request, length - 2) != (request[length - 2] | request[length - 1] << 8))
+            {
+                return null;
+            }
+            lock (m_Lock)
+            {
+                int address = m_AddressRegister >= 0 ? m_Registers[m_AddressRegister] : m_DefaultAddress;
+                if (request[0] != address || Silent)
+                {
+                    return null;
+                }
+                byte function = request[1];
+                if (m_NextException != 0)
+                {
+                    byte code = m_NextException;
+                    m_NextException = 0;
+                    return ExceptionReply(request, code);
+                }
+                int register = request[2] << 8 | request[3];
+                int count = length >= 6 ? request[4] << 8 | request[5] : 0;
+                switch (function)
+                {
+                    case 0x03:
+                        if (count < 1 || count > 125 || register + count > 65536)
+                        {
+                            return ExceptionReply(request, ExceptionIllegalValue);
+                        }
+                        byte[] values = new byte[3 + 2 * count];
+                        values[0] = request[0];
+                        values[1] = function;
+                        values[2] = (byte)(2 * count);
+                        for (int i = 0; i < count; i++)
+                        {
+                            values[3 + 2 * i] = (byte)(m_Registers[register + i] >> 8);
+                            values[4 + 2 * i] = (byte)m_Registers[register + i];
+                        }
+                        return WithCrc(values, values.Length);
+                    case 0x06:
+                        Write(register, (ushort)count);
+                        return WithCrc(request, length - 2);
+                    case 0x10:
+                        if (count < 1 || count > 123 || request[6] != 2 * count || register + count > 65536)
+                        {
+                            return ExceptionReply(request, ExceptionIllegalValue);
+                        }
+                        for (int i = 0; i < count; i++)
+                        {
+                            Write(register + i, (ushort)(request[7 + 2 * i] << 8 | request[8 + 2 * i]));
+                        }
+                        if (count == 10 && register == m_ExtUnlockRegister && CommLockActive
+                            && AsciiText(request, 7, 20) == m_CommCode.ToString(CultureInfo.InvariantCulture))
+                        {
+                            m_Registers[m_LockRegister] = 0;
+                        }
+                        return WithCrc(request, 6);
+                    case 0x05:
+                        ResetItem(register);
+                        return WithCrc(request, length - 2);
+                    case 0x41:
+                        FactoryCommand(register);
+                        return WithCrc(request, length - 2);
+                    default:
+                        return ExceptionReply(request, ExceptionIllegalFunction);
+                }
+            }
+        }
+
+        /// <summary>A register write from a client; a write of the comm code to UNLOCK clears LOCK.</summary>
+        private void Write(int register, ushort value)
+        {
+            m_Registers[register] = value;
+            if (register == m_UnlockRegister && CommLockActive && value == m_CommCode)
+            {
+                m_Registers[m_LockRegister] = 0;
+            }
+        }
+
+        /// <summary>Function 0x05 (the program's ResetData): clears the register.</summary>
+        private void ResetItem(int register)
+        {
+            m_Registers[register] = 0;
+        }
+
+        /// <summary>Function 0x41 (the program's FactorySet): no effect yet besides the reply.</summary>
+        private void FactoryCommand(int register)
+        {
+        }
+
+        private static string AsciiText(byte[] data, int offset, int count)
+        {
+            StringBuilder text = new StringBuilder();
+            for (int i = offset; i < offset + count && data[i] != 0; i++)
+            {
+                text.Append((char)data[i]);
+            }
+            return text.ToString();
+        }
+
+        private static byte[] ExceptionReply(byte[] request, byte code)
+        {
+            return WithCrc(new byte[] { request[0], (byte)(request[1] | 0x80), code }, 3);
+        }
+
+        /// <summary>The first <paramref name="count"/> bytes of <paramref name="body"/> followed by their CRC.</summary>
+        private static byte[] WithCrc(byte[] body, int count)
+        {
+            byte[] reply = new byte[count + 2];
+            Array.Copy(body, reply, count);
+            int crc = Crc16(reply, count);
+            reply[count] = (byte)crc;
+            reply[count + 1] = (byte)(crc >> 8);
+            return reply;
+        }
+
+        /// <summary>CRC-16/Modbus: polynomial 0xA001 (reflected), initial value 0xFFFF.</summary>
+        public static int Crc16(byte[] data, int count)
+        {
+            int crc = 0xFFFF;
+            for (int i = 0; i < count; i++)
+            {
+                crc ^= data[i];
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
+                }
+            }
+            return crc;
+        }
+
+        private static int ParseVersionPart(string text)
+        {
+            return int.Parse(text, NumberStyles.None, CultureInfo.InvariantCulture);
+        }
+    }
+}
