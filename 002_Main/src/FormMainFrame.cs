@@ -43,14 +43,17 @@ namespace Main
             file.DropDownItems.Add(CreateItem("MenuItem_Open", "&Open...", Keys.Control | Keys.O, MenuItem_Open_Click));
             file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add(CreateItem("MenuItem_Exit", "E&xit", Keys.None, MenuItem_Exit_Click));
+            ToolStripMenuItem communication = new ToolStripMenuItem("&Communication");
+            communication.DropDownItems.Add(CreateItem("MenuItem_Connect", "&Connect...", Keys.None, MenuItem_Connect_Click));
             ToolStripMenuItem help = new ToolStripMenuItem("&Help");
             help.DropDownItems.Add(CreateItem("MenuItem_About", "&About...", Keys.None, MenuItem_About_Click));
-            _MainMenu.Items.AddRange(new ToolStripItem[] { file, help });
+            _MainMenu.Items.AddRange(new ToolStripItem[] { file, communication, help });
 
             _MainToolBar = new ToolStrip();
             _MainToolBar.Name = "_MainToolBar";
             _MainToolBar.Items.Add(CreateButton("toolButton_New", "New", MenuItem_New_Click));
             _MainToolBar.Items.Add(CreateButton("toolButton_Open", "Open", MenuItem_Open_Click));
+            _MainToolBar.Items.Add(CreateButton("toolButton_Connect", "Connect", MenuItem_Connect_Click));
 
             AutoScaleDimensions = new SizeF(96F, 96F);
             AutoScaleMode = AutoScaleMode.Dpi;
@@ -112,6 +115,14 @@ namespace Main
         private void MenuItem_Open_Click(object sender, EventArgs e)
         {
             FormFileNew.OpenFile();
+        }
+
+        private void MenuItem_Connect_Click(object sender, EventArgs e)
+        {
+            using (FormConnect dlg = new FormConnect())
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void MenuItem_About_Click(object sender, EventArgs e)

@@ -228,9 +228,14 @@ namespace Communication
             return true;
         }
 
-        protected bool Failed()
+        protected void SetFailed()
         {
             SetTimeoutStatus(IsTimeout());
+        }
+
+        protected bool Failed()
+        {
+            SetFailed();
             if (EnableException)
                 throw new CommunicationException(m_LastError, new string(GetLastErrorMessage()));
             return false;

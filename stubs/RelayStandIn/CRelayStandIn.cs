@@ -82,6 +82,9 @@ namespace RelayStandIn
         /// <summary>The bound port once started (the requested one before).</summary>
         public int Port { get; private set; }
 
+        /// <summary>Answers the program's second protocol instead of Modbus (see AnswerBeco).</summary>
+        public bool Beco { get; set; }
+
         /// <summary>Test hook: when true, requests are read but never answered.</summary>
         public bool Silent { get; set; }
 
@@ -179,9 +182,9 @@ namespace RelayStandIn
             {
                 NetworkStream stream = client.GetStream();
                 byte[] request;
-                while ((request = ReadFrame(client, stream)) != null)
+                while ((request = Beco ? ReadBecoFrame(stream) : ReadFrame(client, stream)) != null)
                 {
-                    byte[] reply = Answer(request);
+                    byte[] reply = Beco ? AnswerBeco(request) : Answer(request);
                     if (reply != null)
                     {
                         stream.Write(reply, 0, reply.Length);
@@ -230,6 +233,93 @@ namespace RelayStandIn
                     break;
             }
             return complete ? frame.ToArray() : null;
+        }
+
+        /// <summary>Second protocol: [a][fn][page nibble][reg lo][n][data for 06: 2n bytes | 09: block lo][checksum].</summary>
+        private static byte[] ReadBecoFrame(NetworkStream stream)
+        {
+            MemoryStream frame = new MemoryStream();
+            if (!ReadInto(stream, frame, 5))
+            {
+                return null;
+            }
+            byte[] head = frame.GetBuffer();
+            int rest = head[1] == 0x06 ? 2 * head[4] + 1 : head[1] == 0x09 ? 2 : 1;
+            return ReadInto(stream, frame, rest) ? frame.ToArray() : null;
+        }
+
+        /// <summary>
+        /// Second protocol reply [a][byte count][status][data, low byte first][checksum]: 05 reads
+        /// n registers, 06 writes them, 07 clears one, 08 is a factory command; 09 (file block) has
+        /// no records to serve. Status 2 = bad address, 3 = bad count.
+        /// </summary>
+        private byte[] AnswerBeco(byte[] request)
+        {
+            int sum = 0;
+            foreach (byte b in request)
+            {
+                sum += b;
+            }
+            lock (m_Lock)
+            {
+                int address = m_AddressRegister >= 0 ? m_Registers[m_AddressRegister] : m_DefaultAddress;
+                if ((sum & 0xFF) != 0 || request[0] != address || Silent)
+                {
+                    return null;
+                }
+                int register = (request[2] << 4) | request[3];
+                int count = request[4];
+                byte status = m_NextException;
+                m_NextException = 0;
+                byte[] data = new byte[0];
+                if (status == 0 && (request[1] < 0x05 || request[1] > 0x08))
+                {
+                    status = 2;
+                }
+                if (status == 0 && request[1] == 0x05)
+                {
+                    if (count < 1 || count > 125)
+                    {
+                        status = 3;
+                    }
+                    else
+                    {
+                        data = new byte[2 * count];
+                        for (int i = 0; i < count; i++)
+                        {
+                            data[2 * i] = (byte)m_Registers[register + i];
+                            data[2 * i + 1] = (byte)(m_Registers[register + i] >> 8);
+                        }
+                    }
+                }
+                else if (status == 0 && request[1] == 0x06)
+                {
+                    for (int i = 0; i < count; i++)
+                    {
+                        Write(register + i, (ushort)(request[5 + 2 * i] | request[6 + 2 * i] << 8));
+                    }
+                }
+                else if (status == 0 && request[1] == 0x07)
+                {
+                    ResetItem(register);
+                }
+                else if (status == 0 && request[1] == 0x08)
+                {
+                    FactoryCommand(register);
+                }
+                byte[] reply = new byte[data.Length + 4];
+                reply[0] = request[0];
+                reply[1] = (byte)data.Length;
+                reply[2] = status;
+                Array.Copy(data, 0, reply, 3, data.Length);
+                sum = 0;
+                for (int i = 0; i < reply.Length - 1; i++)
+                {
+                    sum += reply[i];
+                }
+                reply[reply.Length - 1] = (byte)(0x100 - (sum & 0xFF));
+                return reply;
+            }
         }
 
         private static bool ReadInto(NetworkStream stream, MemoryStream frame, int count)

@@ -11,7 +11,7 @@ namespace RelayStandIn
     internal static class Program
     {
         private const string Usage = "usage: RelayStandIn --port P [--db FILE] [--id N] [--version NN.NN.NN] "
-            + "[--address N] [--comm-code N] [--password3 N]";
+            + "[--address N] [--comm-code N] [--password3 N] [--protocol MODBUS|BECO]";
 
         private static int Main(string[] args)
         {
@@ -22,6 +22,7 @@ namespace RelayStandIn
             int? address = null;
             int commCode = 0;
             int? password3 = null;
+            bool beco = false;
             try
             {
                 for (int i = 0; i < args.Length; i += 2)
@@ -40,6 +41,7 @@ namespace RelayStandIn
                         case "--address": address = ParseInt(value); break;
                         case "--comm-code": commCode = ParseInt(value); break;
                         case "--password3": password3 = ParseInt(value); break;
+                        case "--protocol": beco = value == "BECO"; break;
                         default: throw new ArgumentException("unknown option " + args[i]);
                     }
                 }
@@ -59,6 +61,7 @@ namespace RelayStandIn
             {
                 using (CRelayStandIn relay = new CRelayStandIn(port, database, id, version, address, commCode, password3))
                 {
+                    relay.Beco = beco;
                     relay.Start();
                     Console.WriteLine("RelayStandIn listening on 127.0.0.1:" + relay.Port);
                     if (Console.ReadLine() == null)
