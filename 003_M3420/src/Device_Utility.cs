@@ -1,16 +1,5 @@
-using Device_Utilities;
 using DeviceDataSet;
-using Device_CommonDataSet;
-using Device_IOPinDataset;
-using Device_MoDataSet;
-using Device_StatusTable;
 using Setpoint;
-using MdbxCommsLibrary;
-using EventDataModel;
-using SetpointConfigCommon;
-using DalvitraATZ;
-using OscFileDataSet;
-using TargetDataModel;
 namespace M3420
 {
     public class Device_Utility : CDevice

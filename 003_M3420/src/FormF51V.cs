@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Utility;
-using Device;
 using Setpoint;
 
 namespace M3420

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Basic;
 using Setpoint;
 
 namespace M3420

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DeviceDataSet;
-using CommunicationDll;
 
 namespace M3425A
 {

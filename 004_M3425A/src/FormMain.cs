@@ -8,6 +8,18 @@ using System.Windows.Forms;
 using M3425A.Resources;
 
 using M3425AE;
+using FormAllSettings = M3430.FormAllSettings;
+using FormOscSetup = M3430.FormOscSetup;
+using FormCounterStatus = M3430.FormCounterStatus;
+using FormDSP = M3430.FormDSP;
+using FormFileCompare = M3430.FormFileCompare;
+using FormAccumulator = M3430.FormAccumulator;
+using FormMetering = M3430.FormMetering;
+using FormMeteringPrimary = M3430.FormMeteringPrimary;
+using FormOutOfStep = M3430.FormOutOfStep;
+using FormPhaseDiagram = M3430.FormPhaseDiagram;
+using FormSimulation = M3430.FormSimulation;
+using FormStatus = M3430.FormStatus;
 
 using Utility;
 

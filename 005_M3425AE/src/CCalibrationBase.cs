@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using BasicControls;
-using CommunicationDll;
 using DeviceDataSet;
 using Setpoint;
 using Utility;

@@ -1,10 +1,8 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
-using CommonFunctions;
 using DeviceDataSet;
 using Setpoint;
-using HardwareTest;
 
 namespace M3425AE
 {

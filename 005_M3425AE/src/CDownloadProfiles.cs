@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Utility;
 using Setpoint;
 using DeviceDataSet;
-using CommonFunctions;
-using HardwareTest;
 
 namespace M3425AE
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Setpoint;
-using Device;
 namespace M3425AE
 {
     public class FormF27 : FormSetpointsBase

@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-using Relay;
 
 using M3425AE;
 
-using ZFL3ProtocolParser;
 
 #endregion
 

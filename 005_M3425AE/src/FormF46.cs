@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Setpoint;
-using Device;
 namespace M3425AE
 {
 	public class FormF46 : FormSetpointsBase

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using DataSetpointCsvExcel;
 using Setpoint;
 
 namespace M3425AE

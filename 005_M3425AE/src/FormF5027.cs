@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Setpoint;
 using BasicControls;
-using DeviceSetpoint;
 
 namespace M3425AE
 {

@@ -8,6 +8,7 @@ namespace M3425AE
     using System.Windows.Forms;
     using Communication;
     using DeviceDataSet;
+    using M3430;
     using Setpoint;
     using Utility;
 

@@ -1,13 +1,9 @@
 using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
-using StartupLib;
-using ModbusProtocol;
 using BasicControls;
-using CommunicationDll;
 using Setpoint;
 using DeviceDataSet;
-using GuiController;
 
 
 namespace M3425AE

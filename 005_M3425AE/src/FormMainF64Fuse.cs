@@ -1,11 +1,8 @@
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using StartupLib;
 using DeviceDataSet;
 using Setpoint;
-using CommunicationDll;
-using ModbusProtocol;
 using BasicControls;
 
 namespace M3425AE

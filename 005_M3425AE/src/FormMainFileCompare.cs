@@ -5,10 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Setpoint;
+using M3430;
 using DeviceDataSet;
-using Device;
 using Communication;
-using Device.EventLog;
 using System.IO;
 using Main;
 using Utility;

@@ -1,24 +1,7 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using DeviceDataSet;
-using Metering;
-using Reading;
 using Setpoint;
-using StringTable;
-using DeviceCommunication;
-using GenericGraph;
-using DeviceCommunication.Services;
-using Ports = DeviceCommunication.Ports;
-using DeviceUpgrade;
-using DNP3;
-using DeviceAccessLibrary;
-using DeviceAccess;
-using MultiSpeakInterface;
-using IEDConfigGenerator;
-using GooseListener;
-using DeviceTime;
-using IpBoardDefinitions;
-using Logging;
 
 namespace M3425AE
 {

@@ -6,10 +6,9 @@ namespace M3425AE
 	using System.Windows.Forms;
 
 	using Setpoint;
+	using M3430;
 
 	using DeviceDataSet;
-	using DeviceCommunicate;
-	using Device;
     using Utility;
 
 	/// <summary>

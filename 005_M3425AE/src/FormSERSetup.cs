@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Setpoint;
+using M3430;
 
 namespace M3425AE
 {

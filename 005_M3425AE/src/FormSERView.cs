@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DeviceDataSet;
+using M3430;
 using Setpoint;
 using Utility;
 using BasicControls;

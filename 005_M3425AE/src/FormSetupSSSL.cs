@@ -8,8 +8,6 @@ namespace M3425AE
 	using Setpoint;
 	using BasicControls;
 	using DeviceDataSet;
-	using DeviceCommunicate;
-	using Device;
 	using Utility;
 
 	/// <summary>

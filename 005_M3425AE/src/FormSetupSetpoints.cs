@@ -4,6 +4,7 @@ namespace M3425AE
   using System.Windows.Forms;
   using System.Drawing;
   using DeviceDataSet;
+  using M3430;
 
   /// <summary>
   /// This dialog shows one label and button pair per protection function, plus buttons for all

@@ -1,5 +1,6 @@
 using System;
 using DeviceDataSet;
+using M3425AE;
 using Setpoint;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using DeviceDataTransfer;
 using DeviceDataSet;
 
 namespace M3430

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BasicControls;
-using DeviceProfile;
-using ProtectionSetting;
 using Setpoint;
 
 namespace M3430

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Setpoint;
-using ProtectionSetting;
-using DeviceProfile;
 
 namespace M3430
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Communication;
 using Setpoint;
-using DeviceCollection;
 
 namespace M3430
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DeviceSetpoints.Forms;
 using Setpoint;
 
 namespace M3430

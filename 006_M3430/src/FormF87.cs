@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DeviceSetpoints.Forms;
 using Setpoint;
 
 namespace M3430

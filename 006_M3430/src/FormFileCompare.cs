@@ -5,7 +5,6 @@ using System.Drawing;
 using Setpoint;
 using DeviceDataSet;
 using Utility;
-using Menu;
 using System.Text;
 
 namespace M3430

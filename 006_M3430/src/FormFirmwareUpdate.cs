@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using Utility;
 using DeviceDataSet;
+using M3425AE;
 using Setpoint;
 using Communication;
 

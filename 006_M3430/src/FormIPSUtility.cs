@@ -7,6 +7,7 @@ using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 using Setpoint;
+using M3425AE;
 using DeviceDataSet;
 using M3430.Resources;
 

@@ -5,10 +5,9 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DeviceDataSet;
-using BasicSetpointsUI;
+using M3425AE;
 using Setpoint;
 using Utility;
-using Solarbasic;
 using Communication;
 
 namespace M3430

@@ -1,12 +1,6 @@
 using System.Windows.Forms;
 using DeviceDataSet;
 using Setpoint;
-using DataConversions;
-using DataAccess;
-using ComposedControl;
-using CFMgr;
-using PortManagerDll;
-using CommuDll;
 
 namespace M3430
 {

@@ -1,12 +1,4 @@
-using BasicCalculations;
-using BasicCalculations.Types;
-using BasicControls.CommExtensions;
-using CommDLL;
-using LogicDll;
-using DAO;
 using DeviceDataSet;
-using TimeSldProtocol;
-using M3430_SLD;
 using Setpoint;
 using System.Windows.Forms;
 

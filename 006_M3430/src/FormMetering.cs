@@ -7,7 +7,6 @@ namespace M3430
    
     using Utility;
     using Setpoint;
-    using Metering;
     using DeviceDataSet;
 
     /// <summary>
