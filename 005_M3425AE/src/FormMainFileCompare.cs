@@ -1846,7 +1846,7 @@ namespace M3425AE
             // CheckFirmwareVerion refuses or fails.
             string firmwaveVersion = "";
 
-            DAT dat = new Main.DAT();
+            CDATFile dat = new Main.CDATFile();
             //Open file 'fileName'
             if (dat.OpenFile(fileName)) {
                 //Check Firmware version
@@ -1863,7 +1863,7 @@ namespace M3425AE
         public string Device_Name(string fileName) {
             string fileDevice = "";
 
-            DAT dat = new Main.DAT();
+            CDATFile dat = new Main.CDATFile();
             //Open file 'fileName'
             if (dat.OpenFile(fileName)) {
                 fileDevice =  dat.DeviceID;
@@ -2027,7 +2027,7 @@ namespace M3425AE
         /// calls ReadDATFile.
         /// </summary>
         public CSetpointsSet ExtractBinaryFileFromDatFile(string source_filename, string search_filename, string device, string ver) {
-            DAT dat = new Main.DAT();
+            CDATFile dat = new Main.CDATFile();
             //Open file 'fileName'
             if (dat.OpenFile(source_filename)) {
                 try {

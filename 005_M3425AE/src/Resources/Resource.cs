@@ -1,0 +1,32 @@
+namespace M3425AE.Resources
+{
+    /// <summary>
+    /// The setpoint database and configuration of the device.
+    /// </summary>
+    internal class Resource
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("M3425AE.Resources.Resource", typeof(Resource).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static string SetpointsSet
+        {
+            get { return ResourceManager.GetString("SetpointsSet"); }
+        }
+
+        internal static string SystemConfig
+        {
+            get { return ResourceManager.GetString("SystemConfig"); }
+        }
+    }
+}
