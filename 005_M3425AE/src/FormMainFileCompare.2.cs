@@ -1,5 +1,6 @@
 using Setpoint;
 using DeviceDataSet;
+using Utility;
 
 namespace M3425AE {
     partial class FormMainFileCompare {
