@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Relays.Tests
 {
+    [Collection("Program")]
     public class SetpointDataTests
     {
         const string Database =
@@ -122,6 +123,7 @@ namespace Relays.Tests
         [Fact]
         public void SettingFileRoundTripIsEncryptedAndKeepsValuesAndAlternates()
         {
+            CDeviceControl.CreateInstance();
             CSetpointsSet set = LoadDatabase();
             set["21"].SelectAlterSetpoint("1A", true);
             set["21"]["1.DELAY"].Value = 77;
