@@ -1,17 +1,24 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Setpoint;
 
 namespace BasicControls
 {
     /// <summary>
     /// Two radio buttons, "Disable" and "Enable" unless the captions are changed. Value is true
-    /// while the enable radio is checked.
+    /// while the enable radio is checked. Bound to a setpoint it shows and edits bit BitField of
+    /// its value; AssociatedControl is enabled only while the option is on.
     /// </summary>
     public class OptionControl : UserControl
     {
         protected RadioButton m_Disable;
         protected RadioButton m_Enable;
+        protected CSetpoint m_Setpoint;
+        private Control m_AssociatedControl;
+        private bool m_Binding;
+
+        public event Utility.Event_ControlChanged ControlChanged;
 
         public OptionControl()
         {
@@ -23,9 +30,23 @@ namespace BasicControls
             m_Enable.Text = "Enable";
             m_Enable.AutoSize = true;
             m_Disable.Checked = true;
+            m_Enable.CheckedChanged += new EventHandler(Enable_CheckedChanged);
             Controls.Add(m_Disable);
             Controls.Add(m_Enable);
             LayoutRadios();
+        }
+
+        /// <summary>
+        /// The bit of the bound value that the option stands for.
+        /// </summary>
+        public long BitField { get; set; }
+
+        public OptionControl Next { get; set; }
+
+        public Control AssociatedControl
+        {
+            get { return m_AssociatedControl; }
+            set { m_AssociatedControl = value; UpdateAssociatedControl(); }
         }
 
         public RadioButton RadioButtonEnable
@@ -58,6 +79,33 @@ namespace BasicControls
                 m_Enable.Checked = value;
                 m_Disable.Checked = !value;
             }
+        }
+
+        public CSetpoint BindingSetpoint(CSetpoint setpoint)
+        {
+            m_Setpoint = setpoint;
+            m_Binding = true;
+            Value = (setpoint.Value & (1 << (int)BitField)) != 0;
+            m_Binding = false;
+            UpdateAssociatedControl();
+            return setpoint;
+        }
+
+        private void Enable_CheckedChanged(object sender, EventArgs e)
+        {
+            UpdateAssociatedControl();
+            if (m_Binding) return;
+            if (m_Setpoint != null)
+            {
+                int mask = 1 << (int)BitField;
+                m_Setpoint.Value = Value ? m_Setpoint.Value | mask : m_Setpoint.Value & ~mask;
+            }
+            if (ControlChanged != null) ControlChanged(this);
+        }
+
+        private void UpdateAssociatedControl()
+        {
+            if (m_AssociatedControl != null) m_AssociatedControl.Enabled = Value;
         }
 
         protected override void OnSizeChanged(EventArgs e)

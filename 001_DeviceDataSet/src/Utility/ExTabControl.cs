@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Utility
+{
+    public class ExTabControl : TabControl
+    {
+    }
+}
