@@ -49,6 +49,11 @@ namespace BasicControls
             {
                 if (control != this) control.Enabled = enabled;
             }
+            // An option keeps its associated control off while it is off.
+            foreach (Control control in Group.Controls)
+            {
+                (control as OptionControl)?.UpdateAssociatedControl();
+            }
         }
     }
 }

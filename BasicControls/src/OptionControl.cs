@@ -103,9 +103,9 @@ namespace BasicControls
             if (ControlChanged != null) ControlChanged(this);
         }
 
-        private void UpdateAssociatedControl()
+        internal void UpdateAssociatedControl()
         {
-            if (m_AssociatedControl != null) m_AssociatedControl.Enabled = Value;
+            if (m_AssociatedControl != null) m_AssociatedControl.Enabled = Value && Enabled;
         }
 
         protected override void OnSizeChanged(EventArgs e)

@@ -99,11 +99,14 @@ namespace Relays.Tests
             {
                 ButtonEnable button = new ButtonEnable();
                 TextBox member = new TextBox();
+                OptionControl option = new OptionControl();
+                TextBox associated = new TextBox();
+                option.AssociatedControl = associated;
                 button.Group = form;
-                form.Controls.Add(button);
-                form.Controls.Add(member);
+                form.Controls.AddRange(new Control[] { option, associated, button, member });
                 form.Show();
                 button.BindingSetpoint(enable);
+                option.BindingSetpoint(Setpoint(0, 0, 1, 1));
                 Assert.False(button.Value);
                 Assert.False(member.Enabled);
                 button.PerformClick();
@@ -111,6 +114,7 @@ namespace Relays.Tests
                 Assert.True(button.Value);
                 Assert.True(member.Enabled);
                 Assert.True(button.Enabled);
+                Assert.False(associated.Enabled);
             }
         }
 

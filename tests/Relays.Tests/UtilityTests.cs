@@ -129,6 +129,22 @@ namespace Relays.Tests
         }
 
         [Fact]
+        public void AutoSizeScalesTheControlsWithTheirContainer()
+        {
+            Panel panel = new Panel();
+            panel.ClientSize = new System.Drawing.Size(100, 100);
+            Label label = new Label();
+            label.Bounds = new System.Drawing.Rectangle(10, 10, 20, 20);
+            panel.Controls.Add(label);
+            float size = label.Font.Size;
+            CAutoSize autoSize = new CAutoSize(panel);
+            panel.ClientSize = new System.Drawing.Size(200, 300);
+            autoSize.ChangeSize();
+            Assert.Equal(new System.Drawing.Rectangle(20, 30, 40, 60), label.Bounds);
+            Assert.Equal(size * 2, label.Font.Size, 1);
+        }
+
+        [Fact]
         public void ExtendedIOMasksNameFuseLossAndShiftTheExtensionWords()
         {
             CIOAssign.Initialize(15, 23);
