@@ -263,7 +263,7 @@ namespace RelayStandIn
             lock (m_Lock)
             {
                 int address = m_AddressRegister >= 0 ? m_Registers[m_AddressRegister] : m_DefaultAddress;
-                if ((sum & 0xFF) != 0 || request[0] != address || Silent)
+                if ((sum & 0xFF) != 0 || request[0] != address || Silent || Restarting)
                 {
                     return null;
                 }
@@ -350,7 +350,7 @@ namespace RelayStandIn
             lock (m_Lock)
             {
                 int address = m_AddressRegister >= 0 ? m_Registers[m_AddressRegister] : m_DefaultAddress;
-                if (request[0] != address || Silent)
+                if (request[0] != address || Silent || Restarting)
                 {
                     return null;
                 }
@@ -426,10 +426,21 @@ namespace RelayStandIn
             m_Registers[register] = 0;
         }
 
-        /// <summary>Function 0x41 (the program's FactorySet): no effect yet besides the reply.</summary>
+        /// <summary>Seconds the relay stays silent after FACTORY/RESTART.</summary>
+        public int RestartSeconds { get; set; } = 2;
+
+        private DateTime m_RestartedUntil;
+
+        /// <summary>Function 0x41 (the program's FactorySet): FACTORY/RESTART restarts the relay.</summary>
         private void FactoryCommand(int register)
         {
+            if (register == Register("FACTORY", "RESTART"))
+            {
+                m_RestartedUntil = DateTime.Now.AddSeconds(RestartSeconds);
+            }
         }
+
+        private bool Restarting => DateTime.Now < m_RestartedUntil;
 
         private static string AsciiText(byte[] data, int offset, int count)
         {

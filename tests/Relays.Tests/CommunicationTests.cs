@@ -22,7 +22,8 @@ namespace Relays.Tests
         {
             StringBuilder xml = new StringBuilder("<SETPOINTS ID=\"31\"><SPs ID=\"COMACCESS\">");
             xml.Append("<SP ID=\"LOCK\" V=\"\" REG=\"100\" MIN=\"\" MAX=\"\" SCA=\"\" INC=\"\" TYP=\"\" ALT=\"\" A=\"\" />");
-            xml.Append("<SP ID=\"UNLOCK\" V=\"\" REG=\"\" MIN=\"\" MAX=\"\" SCA=\"\" INC=\"\" TYP=\"\" ALT=\"\" A=\"\" /></SPs><SPs ID=\"LONG\">");
+            xml.Append("<SP ID=\"UNLOCK\" V=\"\" REG=\"\" MIN=\"\" MAX=\"\" SCA=\"\" INC=\"\" TYP=\"\" ALT=\"\" A=\"\" /></SPs><SPs ID=\"FACTORY\">");
+            xml.Append("<SP ID=\"RESTART\" V=\"\" REG=\"110\" MIN=\"\" MAX=\"\" SCA=\"\" INC=\"\" TYP=\"\" ALT=\"\" A=\"\" /></SPs><SPs ID=\"LONG\">");
             for (int i = 0; i < 130; i++)
                 xml.AppendFormat("<SP ID=\"R{0}\" V=\"{1}\" REG=\"{2}\" MIN=\"\" MAX=\"\" SCA=\"\" INC=\"\" TYP=\"\" ALT=\"\" A=\"\" />", i, 1000 + i, i == 0 ? "200" : "");
             xml.Append("</SPs></SETPOINTS>");
@@ -147,6 +148,32 @@ namespace Relays.Tests
                 finally
                 {
                     dataFlow.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void ResetUnitRestartsTheRelayAndWaitsForItsAnswer()
+        {
+            StartTests.Start().Dispose();
+            using (CRelayStandIn relay = new CRelayStandIn(0, m_Database, 31))
+            {
+                relay.Start();
+                CCommDataFlow dataFlow = Open(relay, new CModbusProtocol());
+                try
+                {
+                    CDataSet.DataSet.DataFlow = dataFlow;
+                    CDataSet.DataSet.SetpointsSet = Database();
+                    DateTime start = DateTime.Now;
+                    Assert.Equal(System.Windows.Forms.DialogResult.OK, new Utility.CResetUnit().Reset(30, true));
+                    Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(2));
+                    relay.RestartSeconds = 60;
+                    Assert.Equal(System.Windows.Forms.DialogResult.Cancel, new Utility.CResetUnit().Reset(2, true));
+                }
+                finally
+                {
+                    dataFlow.Close();
+                    CDataSet.DataSet.DataFlow = null;
                 }
             }
         }
