@@ -1,3 +1,5 @@
+using Utility;
+
 namespace M3425AE
 {
     partial class FormFirmwareUpdate

@@ -1880,7 +1880,7 @@ namespace M3425AE
             //Get Setting
             try {
                 // deviceType and dNumber are only used to build the messages below.
-                string deviceType = (string)CDeviceControl.DeviceControl.Devices["SETTING"]["NAME"];
+                string deviceType = (string)CDeviceControl.DeviceControl.Devices.GetCollection("SETTING")["NAME"];
                 string dNumber = CDeviceControl.DeviceControl.GetDNumber(deviceID);
 
                 //Get latest firmware version

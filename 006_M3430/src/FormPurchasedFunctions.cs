@@ -289,7 +289,7 @@ namespace M3430
             else
             {
                 result = this.m_Setpoints["SN"].Value == sn;
-                CDataSet.DataSet.Device.ActivateFunctions(fSetpoint);
+                ((CDevice)CDataSet.DataSet.Device).ActivateFunctions(fSetpoint);
             }
 
             if (!result)

@@ -1,4 +1,5 @@
 using System.Text;
+using Setpoint;
 
 namespace DeviceDataSet
 {
@@ -43,6 +44,45 @@ namespace DeviceDataSet
         /// Disables a row whose function is enabled.
         /// </summary>
         public bool Enabled = true;
+
+        /// <summary>
+        /// The expanded-I/O words, bits 16 on of InputsValue and OutputsValue.
+        /// </summary>
+        protected CSetpoint m_InputsExtension;
+        protected CSetpoint m_OutputsExtension;
+
+        /// <summary>
+        /// Binds the ".E" word and its ".O" word, which the ".I" word follows.
+        /// </summary>
+        public CSetpoint BindingSetpoint(CSetpoint setpoint, CSetpoint outputs)
+        {
+            m_OutputsExtension = outputs;
+            m_InputsExtension = outputs == null ? null : outputs.Next;
+            return base.BindingSetpoint(setpoint);
+        }
+
+        public override int InputsValue
+        {
+            get { return GetValue(m_InputsExtension); }
+            set { SetValue(value, m_InputsExtension); }
+        }
+
+        public override int OutputsValue
+        {
+            get { return GetValue(m_OutputsExtension); }
+            set { SetValue(value, m_OutputsExtension); }
+        }
+
+        private int GetValue(CSetpoint extension)
+        {
+            return m_IOSetpoint.Value & 0xFFFF | (extension == null ? 0 : extension.Value << 16);
+        }
+
+        private void SetValue(int value, CSetpoint extension)
+        {
+            m_IOSetpoint.Value = value & 0xFFFF;
+            if (extension != null) extension.Value = (value >> 16) & 0xFFFF;
+        }
 
         public override bool FunctionEnabled
         {

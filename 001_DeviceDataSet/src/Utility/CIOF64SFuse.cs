@@ -7,10 +7,8 @@ namespace Utility
     /// The I/O row of the 64S fuse-failure element: its enable word, with the outputs in a word
     /// of their own when the extension board is used.
     /// </summary>
-    public class CIOF64SFuse : CIOAssign
+    public class CIOF64SFuse : CIOExt
     {
-        private CSetpoint m_Outputs;
-
         /// <summary>
         /// The 64S option word, loaded together with the I/O setpoints.
         /// </summary>
@@ -23,19 +21,20 @@ namespace Utility
 
         public override CSetpoint OutputSetpoint
         {
-            get { return m_Outputs ?? m_IOSetpoint; }
+            get { return m_OutputsExtension ?? m_IOSetpoint; }
         }
 
         public override CSetpoint BindingSetpoint(CSetpoint setpoint)
         {
-            m_Outputs = null;
+            m_OutputsExtension = null;
             return base.BindingSetpoint(setpoint);
         }
 
         public CSetpoint BindingSetpoint(CSetpoint setpoint, CSetpoint extension, CSetpoint outputs)
         {
             base.BindingSetpoint(setpoint);
-            m_Outputs = outputs;
+            m_InputsExtension = extension;
+            m_OutputsExtension = outputs;
             return setpoint;
         }
     }

@@ -1,0 +1,6 @@
+namespace M3420
+{
+    public class InverseTimeCurves : M3430.InverseTimeCurves
+    {
+    }
+}

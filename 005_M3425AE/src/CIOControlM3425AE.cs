@@ -1,0 +1,6 @@
+namespace M3425AE
+{
+    public class CIOControlM3425AE : Utility.CIOControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace M3425AE
+{
+    public class InverseTimeCurves : M3430.InverseTimeCurves
+    {
+    }
+}

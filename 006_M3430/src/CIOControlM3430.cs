@@ -1,0 +1,6 @@
+namespace M3430
+{
+    public class CIOControlM3430 : Utility.CIOControl
+    {
+    }
+}
