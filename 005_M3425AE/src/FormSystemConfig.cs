@@ -26,6 +26,7 @@ namespace M3425AE
             AddOption(group, option_ExpandedIO, "Expanded I/O:", "Disable", "Enable", 76);
             Controls.Add(group);
             save.Text = "OK";
+            AcceptButton = save;
             save.Location = new Point(174, 120);
             save.Click += delegate { SaveSetpoints(); };
             cancel.Location = new Point(263, 120);
