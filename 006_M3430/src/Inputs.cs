@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using BasicControls;
 using DeviceDataSet;
@@ -106,13 +107,41 @@ namespace M3430
             for (int i = 0; i < checks.Length; i++)
             {
                 checks[i] = new CheckBox();
-                checks[i].AutoSize = true;
+                checks[i].Padding = Padding.Empty;
                 checks[i].Text = names[i];
                 checks[i].Enabled = (m_DisableMask & (1 << i)) == 0;
                 checks[i].CheckedChanged += delegate { if (!m_Updating) OnButtonChanged(); };
             }
             m_Bits = bits;
             SetButtons(checks);
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            FitButtons(this, m_Buttons, m_RowHeight);
+        }
+
+        /// <summary>
+        /// Gives the buttons the width of a column, with a smaller font where the widest label
+        /// and its box do not fit.
+        /// </summary>
+        internal static void FitButtons(ButtonsBase owner, ButtonBase[] buttons, int height)
+        {
+            int width = Math.Max(1, (owner.ClientSize.Width - (owner.Caption.Length > 0 ? 8 : 0) - owner.RightMargin) / owner.CountPerRow);
+            Font font = owner.Font;
+            foreach (ButtonBase button in buttons)
+            {
+                while (font.Size > 6 && TextRenderer.MeasureText(button.Text, font).Width + 16 > width)
+                {
+                    font = new Font(font.FontFamily, font.Size - 0.5f);
+                }
+            }
+            foreach (ButtonBase button in buttons)
+            {
+                button.Size = new Size(width, height);
+                button.Font = font;
+            }
         }
 
         protected override int MergeValue(int old)

@@ -31,7 +31,6 @@ namespace M3430
             for (int i = 0; i < radios.Length; i++)
             {
                 radios[i] = new RadioButton();
-                radios[i].AutoSize = true;
                 radios[i].Text = m_Names[i + 1];
             }
             Radios = radios;
@@ -64,6 +63,12 @@ namespace M3430
             m_Dial = TimeDialControl.BindingSetpoint(curve.Next);
             SetDialRange();
             return m_Dial;
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            CheckIOBase.FitButtons(this, m_Buttons, m_RowHeight);
         }
 
         private void SetDialRange()

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DeviceDataSet;
@@ -69,6 +70,53 @@ namespace Relays.Tests
                     CDeviceContext.DeviceContext.SwitchContextToMain();
                 }
             }
+        }
+
+        [Fact]
+        public void InputsOutputsAndTheIOMapKeepTheirBitsInTheEnableAndExtensionWords()
+        {
+            CIOAssign.Initialize(15, 23);
+            CIOExt.EnableExtendedIO = true;
+            CSetpoint e = new CSetpoint { ID = "1.E" }, o = new CSetpoint { ID = "1.O" }, i = new CSetpoint { ID = "1.I" };
+            e.Next = o;
+            o.Next = i;
+            e.InitValue(0x8000 | 1 << 14 | 1);
+            o.InitValue(4);
+            i.InitValue(1);
+            M3430.Inputs inputs = new M3430.Inputs();
+            M3430.Outputs outputs = new M3430.Outputs();
+            inputs.BindingSetpoint(e);
+            outputs.BindingSetpoint(e);
+            Assert.True(inputs.FuseLossCheckBox.Checked);
+            Assert.Equal(1u << 14 | 1u << 16, inputs.Value);
+            Assert.Equal(1u | 1u << 18, outputs.Value);
+            inputs.Checks[1].Checked = true;
+            outputs.Checks[22].Checked = true;
+            Assert.Equal(0x8000 | 1 << 14 | 1 << 8 | 1, e.Value);
+            Assert.Equal(4 | 1 << 14, o.Value);
+            inputs.UseInitiateSetting();
+            Assert.Equal("FL", inputs.FuseLossCheckBox.Text);
+            inputs.BindingSetpoint(i, null);
+            Assert.True(inputs.Checks[1].Checked);
+            inputs.UseInitiateWithoutFL(false);
+            Assert.Null(inputs.FuseLossCheckBox);
+            inputs.BindingSetpoint(o);
+            inputs.Checks[6].Checked = true;
+            Assert.Equal(4 | 1 << 14 | 1 << 8, o.Value);
+
+            Utility.CIOControl io = new Utility.CIOControl();
+            io.Size = new Size(38 * 18, 17);
+            io.Count = 1;
+            io.CreateIOSetpointList(null);
+            io.CreateIOAssign(e, o);
+            io.OnIOMouseClick(true, new MouseEventArgs(MouseButtons.Left, 2, 23 * 18 + 5, 5, 0));
+            io.OnIOMouseClick(true, new MouseEventArgs(MouseButtons.Left, 2, 37 * 18 + 5, 5, 0));
+            Assert.True(io.IOChanged);
+            Assert.Equal(0x8000 | 1 << 8 | 1, e.Value);
+            Assert.Equal(1 | 1 << 7, i.Value);
+            ((CIOExt)io[0]).Enabled = false;
+            io.OnIOMouseClick(true, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+            Assert.Equal(0x8000 | 1 << 8 | 1, e.Value);
         }
     }
 }
