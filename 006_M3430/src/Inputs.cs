@@ -39,7 +39,6 @@ namespace M3430
             }
         }
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int[] BitGroup
         {
             get { return m_Bits; }
@@ -62,13 +61,18 @@ namespace M3430
         public void SetValue(uint value)
         {
             uint old = Value;
+            ShowValue(value);
+            if (Value != old) OnButtonChanged();
+        }
+
+        private void ShowValue(uint value)
+        {
             m_Updating = true;
             for (int i = 0; i < Math.Min(m_Bits.Length, m_Buttons.Length); i++)
             {
                 ((CheckBox)m_Buttons[i]).Checked = (value & (1u << m_Bits[i])) != 0;
             }
             m_Updating = false;
-            if (Value != old) OnButtonChanged();
         }
 
         public void SetAutoCheck(bool autoCheck)
@@ -92,7 +96,7 @@ namespace M3430
         {
             m_Setpoint = setpoint;
             m_Extension = extension;
-            SetValue((uint)(setpoint.Value & 0xFFFF) | (extension == null ? 0 : (uint)extension.Value << 16));
+            ShowValue((uint)(setpoint.Value & 0xFFFF) | (extension == null ? 0 : (uint)extension.Value << 16));
             // Writes back the same words and lets ControlChanged handlers follow the bound value.
             OnButtonChanged();
             return setpoint;
@@ -232,7 +236,6 @@ namespace M3430
         /// <summary>
         /// When true, leaving the control with no output selected shows a warning.
         /// </summary>
-        [DefaultValue(true)]
         public bool EnableEmptyWarning { get; set; }
 
         protected override string ExtensionSuffix
