@@ -86,7 +86,7 @@ namespace Communication
             int length;
             if ((head[1] & 0x80) != 0) length = 5;
             else if (head[1] == 0x03) length = 5 + head[2];
-            else if (head[1] == FUNCTION_FACTORY) length = 5;
+            else if (head[1] == FUNCTION_FACTORY) length = 6;
             else length = 8;
             byte[] reply = new byte[length];
             Array.Copy(head, reply, 3);

@@ -168,7 +168,7 @@ namespace Relays.Tests
                     Assert.Equal(System.Windows.Forms.DialogResult.OK, new Utility.CResetUnit().Reset(30, true));
                     Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(2));
                     relay.RestartSeconds = 60;
-                    Assert.Equal(System.Windows.Forms.DialogResult.Cancel, new Utility.CResetUnit().Reset(2, true));
+                    Assert.Equal(System.Windows.Forms.DialogResult.Abort, new Utility.CResetUnit().Reset(2, true));
                 }
                 finally
                 {
