@@ -24,11 +24,9 @@ namespace BasicControls
         {
             m_Disable = new RadioButton();
             m_Disable.Text = "Disable";
-            m_Disable.AutoSize = true;
-            m_Disable.Location = new Point(0, 0);
+
             m_Enable = new RadioButton();
             m_Enable.Text = "Enable";
-            m_Enable.AutoSize = true;
             m_Disable.Checked = true;
             m_Enable.CheckedChanged += new EventHandler(Enable_CheckedChanged);
             Controls.Add(m_Disable);
@@ -116,7 +114,8 @@ namespace BasicControls
 
         private void LayoutRadios()
         {
-            m_Enable.Location = new Point(Math.Max(m_Disable.PreferredSize.Width + 6, Width / 2), 0);
+            m_Disable.Bounds = new Rectangle(0, 0, Width / 2, Height);
+            m_Enable.Bounds = new Rectangle(Width / 2, 0, Width - Width / 2, Height);
         }
     }
 }

@@ -14,7 +14,7 @@ using System.Threading;
 namespace RelayStandIn
 {
     /// <summary>A stand-in relay: 65536 holding registers served over Modbus RTU frames on a loopback TCP port.</summary>
-    public sealed class CRelayStandIn : IDisposable
+    public sealed partial class CRelayStandIn : IDisposable
     {
         private const byte ExceptionIllegalFunction = 0x01;
         private const byte ExceptionIllegalValue = 0x03;
@@ -284,6 +284,7 @@ namespace RelayStandIn
                     }
                     else
                     {
+                        OnRead(register, count);
                         data = new byte[2 * count];
                         for (int i = 0; i < count; i++)
                         {
@@ -370,6 +371,7 @@ namespace RelayStandIn
                         {
                             return ExceptionReply(request, ExceptionIllegalValue);
                         }
+                        OnRead(register, count);
                         byte[] values = new byte[3 + 2 * count];
                         values[0] = request[0];
                         values[1] = function;
@@ -424,6 +426,11 @@ namespace RelayStandIn
         private void ResetItem(int register)
         {
             m_Registers[register] = 0;
+        }
+
+        /// <summary>Called before registers are read; the rules of later jobs update them here.</summary>
+        private void OnRead(int register, int count)
+        {
         }
 
         /// <summary>Seconds the relay stays silent after FACTORY/RESTART.</summary>
