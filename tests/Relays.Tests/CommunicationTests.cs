@@ -179,6 +179,36 @@ namespace Relays.Tests
         }
 
         [Fact]
+        public void ConnectReachesTheDeviceWindowOnlyWithTheRightCommAccessCode()
+        {
+            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../006_M3430/src/Resources/SetpointsSet.xml");
+            using (FormMainFrame main = StartTests.Start())
+            using (CRelayStandIn relay = new CRelayStandIn(0, database, 31, "03.01.00", null, 1234))
+            {
+                relay.Start();
+                CStringCollection settings = CDataSet.DataSet.SystemSettings.CreateSetting("CONNECT");
+                settings.Add("LINK", "2");
+                settings.Add("PORT", "127.0.0.1");
+                settings.Add("TCPPORT", relay.Port.ToString());
+                foreach (string code in new[] { "4321", "1234" })
+                {
+                    using (FormConnect dlg = new FormConnect())
+                    {
+                        ((System.Windows.Forms.TextBox)typeof(FormConnect).GetField("text_AccessCode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg)).Text = code;
+                        bool connected = false;
+                        string message = MessageBoxes.Answer(System.Windows.Forms.DialogResult.OK, () => connected = dlg.ConnectDevice())[0];
+                        Assert.Equal(code == "1234", connected);
+                        Assert.StartsWith(connected ? "Successfully connected" : " Invalid communication access code", message);
+                    }
+                }
+                Assert.IsType<M3430.CDevice>(CDataSet.DataSet.Device);
+                Assert.Contains("ETHERNET", main.Text);
+                CDataSet.DataSet.DataFlow.Close();
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+            }
+        }
+
+        [Fact]
         public void ConnectRefusesAnUnsupportedRelayAndAStoppedOne()
         {
             StartTests.Start().Dispose();

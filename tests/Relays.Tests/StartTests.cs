@@ -66,6 +66,7 @@ namespace Relays.Tests
                     Assert.Equal(3, combo.SelectedIndex);
                     Assert.Equal(150, (int)((Setpoint.CCollectionBase)combo.GetSelectedObject())["ID"]);
                 }
+                Assert.Equal(new[] { "Cannot open file /none.ips" }, MessageBoxes.Answer(DialogResult.OK, () => Assert.False(FormMainFrame.OpenFile("/none.ips"))));
             }
         }
 
