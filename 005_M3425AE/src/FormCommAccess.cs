@@ -1,16 +1,17 @@
-using System;
-using System.Windows.Forms;
-
 namespace M3425AE
 {
     /// <summary>
-    /// The communication access code: issue [I].
+    /// The relay's communication access code (COMACCESS.UNLOCK; 0 = no code).
     /// </summary>
-    public class FormCommAccess : Form
+    public class FormCommAccess : FormToolSetpoints
     {
-        public FormCommAccess()
+        public FormCommAccess() : base("Change Comm Access Code", "COMACCESS")
         {
-            throw new NotImplementedException("[I] FormCommAccess");
+        }
+
+        protected override void BindingSetpoint(string id)
+        {
+            Edit("Comm access code", m_Setpoints["UNLOCK"], "(0 = none)");
         }
     }
 }

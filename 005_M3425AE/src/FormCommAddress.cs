@@ -1,16 +1,17 @@
-using System;
-using System.Windows.Forms;
-
 namespace M3425AE
 {
     /// <summary>
-    /// The relay's communication address: issue [I].
+    /// The relay's communication address (ADDRESS group).
     /// </summary>
-    public class FormCommAddress : Form
+    public class FormCommAddress : FormToolSetpoints
     {
-        public FormCommAddress()
+        public FormCommAddress() : base("Change Communication Address", "ADDRESS")
         {
-            throw new NotImplementedException("[I] FormCommAddress");
+        }
+
+        protected override void BindingSetpoint(string id)
+        {
+            Edit("Communication address", m_Setpoints["ADDRESS"], "");
         }
     }
 }

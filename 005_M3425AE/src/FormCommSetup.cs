@@ -1,16 +1,19 @@
-using System;
-using System.Windows.Forms;
-
 namespace M3425AE
 {
     /// <summary>
-    /// The relay's serial port setup: issue [I].
+    /// The relay's comm port (COMM group): baud rate, protocol and reply delay.
     /// </summary>
-    public class FormCommSetup : Form
+    public class FormCommSetup : FormToolSetpoints
     {
-        public FormCommSetup()
+        public FormCommSetup() : base("Setup Comm Port", "COMM")
         {
-            throw new NotImplementedException("[I] FormCommSetup");
+        }
+
+        protected override void BindingSetpoint(string id)
+        {
+            Edit("Baud rate", m_Setpoints["BAUD"], "bps");
+            Option("Protocol", m_Setpoints["PROTOCOL"], 0, "BECO 2200", "MODBUS");
+            Edit("Reply delay", m_Setpoints["DELAY"], "ms");
         }
     }
 }

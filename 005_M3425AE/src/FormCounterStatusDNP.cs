@@ -1,16 +1,9 @@
-using System;
-using System.Windows.Forms;
-
 namespace M3425AE
 {
     /// <summary>
-    /// The counters of a DNP relay: issue [I].
+    /// The counters of a DNP relay (firmware 08.01.01): the counter window with its last DNP error row.
     /// </summary>
-    public class FormCounterStatusDNP : Form
+    public class FormCounterStatusDNP : FormCounterStatusSoft
     {
-        public FormCounterStatusDNP()
-        {
-            throw new NotImplementedException("[I] FormCounterStatusDNP");
-        }
     }
 }

@@ -1,16 +1,20 @@
-using System;
-using System.Windows.Forms;
-
 namespace M3425AE
 {
     /// <summary>
-    /// The output contact test: issue [I].
+    /// Output test: Save closes the checked output contacts (IOTEST.OUTPUT, bit n-1 = output n).
     /// </summary>
-    public class FormIOTest : Form
+    public class FormIOTest : FormToolSetpoints
     {
-        public FormIOTest()
+        public FormIOTest() : base("Output Test", "IOTEST")
         {
-            throw new NotImplementedException("[I] FormIOTest");
+        }
+
+        protected override void BindingSetpoint(string id)
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                Option("Output " + (i + 1), m_Setpoints["OUTPUT"], i, "Open", "Closed");
+            }
         }
     }
 }

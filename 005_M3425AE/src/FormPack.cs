@@ -1,16 +1,17 @@
-using System;
-using System.Windows.Forms;
-
 namespace M3425AE
 {
     /// <summary>
-    /// Pack maintenance: issue [I].
+    /// Pack maintenance: Save asks the relay to pack its setting memory (PACK.PACK = 1).
     /// </summary>
-    public class FormPack : Form
+    public class FormPack : FormToolSetpoints
     {
-        public FormPack()
+        public FormPack() : base("Pack", "PACK")
         {
-            throw new NotImplementedException("[I] FormPack");
+        }
+
+        protected override void BindingSetpoint(string id)
+        {
+            Option("Pack setting memory", m_Setpoints["PACK"], 0, "No", "Yes");
         }
     }
 }

@@ -1,16 +1,19 @@
-using System;
-using System.Windows.Forms;
+using M3425AE;
 
 namespace M3430
 {
     /// <summary>
-    /// The factory settings: issue [I].
+    /// The factory setting of the phase rotation (INIT.ROTATION: 0 = ACB, else ABC).
     /// </summary>
-    public class FormFactSetting : Form
+    public class FormFactSetting : FormToolSetpoints
     {
-        public FormFactSetting()
+        public FormFactSetting() : base("Phase Rotation", "INIT")
         {
-            throw new NotImplementedException("[I] FormFactSetting");
+        }
+
+        protected override void BindingSetpoint(string id)
+        {
+            Option("Phase rotation", m_Setpoints["ROTATION"], 0, "ACB", "ABC");
         }
     }
 }
