@@ -24,7 +24,7 @@ namespace RelayStandIn
         private readonly Dictionary<string, int> m_Names = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
         private readonly List<TcpClient> m_Clients = new List<TcpClient>();
         private readonly int m_DefaultAddress;
-        private readonly int m_CommCode;
+        private int m_CommCode;
         private readonly int m_AddressRegister;
         private readonly int m_LockRegister;
         private readonly int m_UnlockRegister;
@@ -420,17 +420,20 @@ namespace RelayStandIn
             {
                 m_Registers[m_LockRegister] = 0;
             }
+            ToolsWrite(register, value);
         }
 
         /// <summary>Function 0x05 (the program's ResetData): clears the register.</summary>
         private void ResetItem(int register)
         {
             m_Registers[register] = 0;
+            ToolsReset(register);
         }
 
         /// <summary>Called before registers are read; the rules of later jobs update them here.</summary>
         private void OnRead(int register, int count)
         {
+            ToolsRead(register, count);
         }
 
         /// <summary>Seconds the relay stays silent after FACTORY/RESTART.</summary>
