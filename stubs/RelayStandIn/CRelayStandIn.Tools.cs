@@ -62,9 +62,13 @@ namespace RelayStandIn
             }
         }
 
+        /// <summary>Test hook: register writes received from clients.</summary>
+        public int Writes { get; set; }
+
         /// <summary>After a client write: clock, output test, new comm access code, DSP command.</summary>
         private void ToolsWrite(int register, ushort value)
         {
+            Writes++;
             int clock = Register("CLOCK", "YEAR");
             if (clock >= 0 && register >= clock && register < clock + 6)
             {
