@@ -129,6 +129,12 @@ namespace Relays.Tests
                 int status = relay.Register("METER", "STATUS");
                 Assert.Equal(8, relay.GetRegister(status) & 8);
                 Assert.Equal(3, relay.GetRegister(relay.Register("TARGET", "DATA")));
+                using (M3425AE.FormTarget view = new M3425AE.FormTarget())
+                {
+                    view.Show();
+                    Application.DoEvents();
+                    Assert.Equal(1, view.Controls.Find("targetList", true).Cast<ListView>().Single().Items.Count);
+                }
                 Assert.Contains("Tripping conditions are still active. Cannot reset target LEDs.  ",
                     MessageBoxes.Answer(DialogResult.Yes, M3425AE.FormTarget.ResetTargetsLED));
                 Assert.Contains("The target history was cleared successfully.  ",
