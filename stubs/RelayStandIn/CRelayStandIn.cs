@@ -77,6 +77,7 @@ namespace RelayStandIn
             {
                 m_Registers[m_LockRegister] = (ushort)(CommLockActive ? 1 : 0);
             }
+            LoadProfiles(databasePath);
         }
 
         /// <summary>The bound port once started (the requested one before).</summary>
@@ -250,8 +251,8 @@ namespace RelayStandIn
 
         /// <summary>
         /// Second protocol reply [a][byte count][status][data, low byte first][checksum]: 05 reads
-        /// n registers, 06 writes them, 07 clears one, 08 is a factory command; 09 (file block) has
-        /// no records to serve. Status 2 = bad address, 3 = bad count.
+        /// n registers, 06 writes them, 07 clears one, 08 is a factory command; 09 reads a block of an
+        /// oscillograph record. Status 2 = bad address, 3 = bad count.
         /// </summary>
         private byte[] AnswerBeco(byte[] request)
         {
@@ -272,13 +273,13 @@ namespace RelayStandIn
                 byte status = m_NextException;
                 m_NextException = 0;
                 byte[] data = new byte[0];
-                if (status == 0 && (request[1] < 0x05 || request[1] > 0x08))
+                if (status == 0 && (request[1] < 0x05 || request[1] > 0x09))
                 {
                     status = 2;
                 }
                 if (status == 0 && request[1] == 0x05)
                 {
-                    if (count < 1 || count > 125)
+                    if (count < 1 || count > (register == Register("SERDownload", "DATA") ? 128 : 125))
                     {
                         status = 3;
                     }
@@ -299,6 +300,11 @@ namespace RelayStandIn
                     {
                         Write(register + i, (ushort)(request[5 + 2 * i] | request[6 + 2 * i] << 8));
                     }
+                }
+                else if (status == 0 && request[1] == 0x09)
+                {
+                    data = FileBlock(register - Register("OSCDownload", "OSCREC"), request[4] << 8 | request[5]) ?? data;
+                    status = (byte)(data.Length == 0 ? 2 : 0);
                 }
                 else if (status == 0 && request[1] == 0x07)
                 {
@@ -415,6 +421,7 @@ namespace RelayStandIn
         /// <summary>A register write from a client; a write of the comm code to UNLOCK clears LOCK.</summary>
         private void Write(int register, ushort value)
         {
+            RecordWrite(register, value);
             m_Registers[register] = value;
             if (register == m_UnlockRegister && CommLockActive && value == m_CommCode)
             {
@@ -431,6 +438,7 @@ namespace RelayStandIn
         /// <summary>Called before registers are read; the rules of later jobs update them here.</summary>
         private void OnRead(int register, int count)
         {
+            RecordRead(register, count);
         }
 
         /// <summary>Seconds the relay stays silent after FACTORY/RESTART.</summary>
