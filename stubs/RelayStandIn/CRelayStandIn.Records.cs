@@ -78,6 +78,7 @@ namespace RelayStandIn
             else if (register == Reg("SERDownload", "CLEAR") && value == 1)
             {
                 m_Events.Clear();
+                m_Registers[Reg("SERDownload", "COUNT")] = 0;
             }
             else if (register == Reg("SERDownload", "INDEX"))
             {
@@ -93,6 +94,8 @@ namespace RelayStandIn
                 {
                     m_Osc.Add(DateTime.Now);
                 }
+                int status = Reg("METER", "STATUS");
+                m_Registers[status] = (ushort)(m_Osc.Count > 0 ? m_Registers[status] | 4 : m_Registers[status] & ~4);
                 for (int i = 1; i <= 4 && Reg("OSCDownload", "RECSTATUS1") >= 0; i++)
                 {
                     m_Registers[Reg("OSCDownload", "RECSTATUS" + i)] = (ushort)(i <= m_Osc.Count ? 1 : 0);
@@ -145,11 +148,6 @@ namespace RelayStandIn
                     m_Registers[serData + i] = (ushort)(record[3 + 2 * i] | record[4 + 2 * i] << 8);
                 }
                 m_EventIndex += register + count >= serData + size ? 1 : 0;
-            }
-            int status = Reg("METER", "STATUS");
-            if (register <= status && status < register + count)
-            {
-                m_Registers[status] = (ushort)(m_Osc.Count > 0 ? m_Registers[status] | 4 : m_Registers[status] & ~4);
             }
             if (register < OscWindow + 65 && register + count > OscWindow)
             {

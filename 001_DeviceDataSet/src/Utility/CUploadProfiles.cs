@@ -7,8 +7,8 @@ namespace Utility
 {
     /// <summary>
     /// Writes the four profiles of a profile file to the relay: the mirror of
-    /// M3425AE.CDownloadProfiles. Each profile is selected, read, replaced by the file's values and
-    /// the changed setpoints of the SETPOINTS/UPLOAD groups are written.
+    /// M3425AE.CDownloadProfiles. Each profile is selected and the file's values of the
+    /// SETPOINTS/UPLOAD groups are written to it.
     /// </summary>
     public class CUploadProfiles
     {
@@ -93,24 +93,21 @@ namespace Utility
                 {
                     return false;
                 }
-                foreach (string key in groups)
-                {
-                    if (set[key] != null && !m_DataFlow.LoadData(set[key]))
-                    {
-                        return false;
-                    }
-                }
                 if (!m_Profiles.CopyProfileToCurrentSetpointsSet("Profile " + (i + 1)))
                 {
                     return false;
                 }
+                // The copy marks the values as the device's, so every setpoint is written.
+                m_DataFlow.ForceWrite = true;
                 foreach (string key in groups)
                 {
                     if (set[key] != null && !m_DataFlow.SaveData(set[key]))
                     {
+                        m_DataFlow.ForceWrite = false;
                         return false;
                     }
                 }
+                m_DataFlow.ForceWrite = false;
             }
             sender.Message = "Recovering ...";
             if (active.Value != 3)
