@@ -49,6 +49,7 @@ namespace Relays.Tests
         {
             CDataSet.DataSet.DataFlow.Close();
             CDeviceContext.DeviceContext.SwitchContextToMain();
+            CDataSet.DataSet.SystemSettings.CreateSetting("CONNECT").Add("PROTOCOL", "MODBUS");
             relay.Dispose();
         }
 
