@@ -54,11 +54,12 @@ namespace Relays.Tests
         }
 
         [Fact]
-        public void EventsAreRetrievedSavedAsEvtAndCleared()
+        public void EventsAreRetrievedOverBothProtocolsSavedAsEvtAndCleared()
         {
             using (FormMainFrame main = StartTests.Start())
+            foreach (string protocol in new[] { "MODBUS", "BECO" })
             {
-                CRelayStandIn relay = Connect("005_M3425AE", 150, "08.03.00");
+                CRelayStandIn relay = Connect("005_M3425AE", 150, "08.03.00", protocol);
                 string file = Path.GetTempFileName();
                 try
                 {
