@@ -27,9 +27,7 @@ namespace RelayStandIn
         private int[] m_BankRegisters = new int[0];
         private ushort[][] m_Banks;
 
-        private int Reg(string group, string id) => Register(group, id);
-
-        /// <summary>The registers of the DOWNLOAD groups make the profile banks, all four equal at start.</summary>
+        /// <summary>The registers of the DOWNLOAD groups but INIT make the profile banks, all four equal at start.</summary>
         private void LoadProfiles(string databasePath)
         {
             if (databasePath == null || Register("PROFILE", "ACTIVE") < 0)
@@ -40,7 +38,7 @@ namespace RelayStandIn
             document.Load(databasePath);
             XmlElement list = (XmlElement)document.SelectSingleNode("//SETs[@ID='SETPOINTS']/STR[@ID='DOWNLOAD']");
             string[] groups = list.GetAttribute("V").Split(',');
-            m_BankRegisters = m_Names.Where(n => groups.Contains(n.Key.Substring(0, n.Key.IndexOf('/')))).Select(n => n.Value).Distinct().ToArray();
+            m_BankRegisters = m_Names.Where(n => n.Key.IndexOf("INIT/") != 0 && groups.Contains(n.Key.Substring(0, n.Key.IndexOf('/')))).Select(n => n.Value).Distinct().ToArray();
             m_Banks = new ushort[4][];
             for (int i = 0; i < 4; i++)
             {
@@ -67,61 +65,61 @@ namespace RelayStandIn
         /// <summary>Record and profile rules for a write: before the value is stored.</summary>
         private void RecordWrite(int register, ushort value)
         {
-            if (m_Banks != null && register == Reg("PROFILE", "ACTIVE") && value < 4)
+            if (m_Banks != null && register == Register("PROFILE", "ACTIVE") && value < 4)
             {
                 SwitchProfile(m_Registers[register], value, false);
             }
-            else if (m_Banks != null && register == Reg("PROFILE", "COPY") && value >= 1 && value <= 4)
+            else if (m_Banks != null && register == Register("PROFILE", "COPY") && value >= 1 && value <= 4)
             {
-                SwitchProfile(m_Registers[Reg("PROFILE", "ACTIVE")], value - 1, true);
+                SwitchProfile(m_Registers[Register("PROFILE", "ACTIVE")], value - 1, true);
             }
-            else if (register == Reg("SERDownload", "CLEAR") && value == 1)
+            else if (register == Register("SERDownload", "CLEAR") && value == 1)
             {
                 m_Events.Clear();
-                m_Registers[Reg("SERDownload", "COUNT")] = 0;
+                m_Registers[Register("SERDownload", "COUNT")] = 0;
             }
-            else if (register == Reg("SERDownload", "INDEX"))
+            else if (register == Register("SERDownload", "INDEX"))
             {
                 m_EventIndex = value;
             }
-            else if (register == Reg("OSCDownload", "SET") && (value == 1 || value == 2))
+            else if (register == Register("OSCDownload", "SET") && (value == 1 || value == 2))
             {
                 if (value == 2)
                 {
                     m_Osc.Clear();
                 }
-                else if (m_Osc.Count < (Reg("OSCDownload", "RECSTATUS1") >= 0 ? 4 : 16))
+                else if (m_Osc.Count < (Register("OSCDownload", "RECSTATUS1") >= 0 ? 4 : 16))
                 {
                     m_Osc.Add(DateTime.Now);
                 }
-                int status = Reg("METER", "STATUS");
+                int status = Register("METER", "STATUS");
                 m_Registers[status] = (ushort)(m_Osc.Count > 0 ? m_Registers[status] | 4 : m_Registers[status] & ~4);
-                for (int i = 1; i <= 4 && Reg("OSCDownload", "RECSTATUS1") >= 0; i++)
+                for (int i = 1; i <= 4 && Register("OSCDownload", "RECSTATUS1") >= 0; i++)
                 {
-                    m_Registers[Reg("OSCDownload", "RECSTATUS" + i)] = (ushort)(i <= m_Osc.Count ? 1 : 0);
+                    m_Registers[Register("OSCDownload", "RECSTATUS" + i)] = (ushort)(i <= m_Osc.Count ? 1 : 0);
                     string text = i <= m_Osc.Count ? OscTime(i - 1) : "";
-                    PutText(Reg("OSCDownload", "TIMESTATUS" + i), text, 0, 10);
-                    PutText(Reg("OSCDownload", "TIMEEXTSTATUS" + i), text, 10, 2);
+                    PutText(Register("OSCDownload", "TIMESTATUS" + i), text, 0, 10);
+                    PutText(Register("OSCDownload", "TIMEEXTSTATUS" + i), text, 10, 2);
                 }
             }
-            else if (register == Reg("OSCDownload", "RECINDEX"))
+            else if (register == Register("OSCDownload", "RECINDEX"))
             {
                 PutText(register + 1, value >= 1 && value <= m_Osc.Count ? OscTime(value - 1) : "", 0, 12);
                 m_Registers[register + 13] = (ushort)(value >= 1 && value <= m_Osc.Count ? 1 : 0);
             }
-            else if (register >= Reg("OSCDownload", "OSCREC") && register < Reg("OSCDownload", "OSCREC") + 16)
+            else if (register >= Register("OSCDownload", "OSCREC") && register < Register("OSCDownload", "OSCREC") + 16)
             {
-                m_OscRecord = register - Reg("OSCDownload", "OSCREC");
+                m_OscRecord = register - Register("OSCDownload", "OSCREC");
                 m_OscBlock = value;
             }
-            else if (register == Reg("OSCDownload", "FILETYPE"))
+            else if (register == Register("OSCDownload", "FILETYPE"))
             {
-                m_Comtrade = Comtrade(m_Registers[Reg("OSCDownload", "CTRECINDEX")] - 1, value == 1);
+                m_Comtrade = Comtrade(m_Registers[Register("OSCDownload", "CTRECINDEX")] - 1, value == 1);
                 m_ComtradePosition = 0;
-                m_Registers[Reg("OSCDownload", "CTBLOCK")] = (ushort)((m_Comtrade.Length + 125) / 126);
-                m_Registers[Reg("OSCDownload", "CTSPCOUNT")] = 64;
+                m_Registers[Register("OSCDownload", "CTBLOCK")] = (ushort)((m_Comtrade.Length + 125) / 126);
+                m_Registers[Register("OSCDownload", "CTSPCOUNT")] = 64;
             }
-            else if (register == Reg("OSCDownload", "CTCURBLK"))
+            else if (register == Register("OSCDownload", "CTCURBLK"))
             {
                 m_ComtradePosition = 126 * value;
             }
@@ -130,16 +128,16 @@ namespace RelayStandIn
         /// <summary>Fills the record windows and counts before they are read.</summary>
         private void RecordRead(int register, int count)
         {
-            int serData = Reg("SERDownload", "DATA");
-            if (serData >= 0 && m_Registers[Reg("SERDownload", "INHIBIT")] == 0)
+            int serData = Register("SERDownload", "DATA");
+            if (serData >= 0 && m_Registers[Register("SERDownload", "INHIBIT")] == 0)
             {
                 for (; m_EventsMade <= (DateTime.Now - m_Started).TotalSeconds / EventSeconds; m_EventsMade++)
                 {
                     m_Events.Add(MakeEvent(m_EventsMade));
                 }
-                m_Registers[Reg("SERDownload", "COUNT")] = (ushort)m_Events.Count;
+                m_Registers[Register("SERDownload", "COUNT")] = (ushort)m_Events.Count;
             }
-            int size = serData < 0 ? 0 : m_Registers[Reg("SERDownload", "SIZE")];
+            int size = serData < 0 ? 0 : m_Registers[Register("SERDownload", "SIZE")];
             if (serData >= 0 && register < serData + size && register + count > serData && m_EventIndex < m_Events.Count)
             {
                 byte[] record = m_Events[m_EventIndex];
@@ -158,7 +156,7 @@ namespace RelayStandIn
                     m_Registers[OscWindow + 1 + i] = (ushort)(block[2 * i] << 8 | block[2 * i + 1]);
                 }
             }
-            int request = Reg("OSCDownload", "CTREQUEST");
+            int request = Register("OSCDownload", "CTREQUEST");
             if (request >= 0 && register < request + 64 && register + count > request)
             {
                 int rest = Math.Max(0, m_Comtrade.Length - m_ComtradePosition - 126);
@@ -188,8 +186,8 @@ namespace RelayStandIn
             string[] meters = { "VPHA", "VPHB", "VPHC" };
             for (int i = 0; i < 3; i++)
             {
-                put(5 + 4 * i, 4, Math.Max(0, (int)m_Registers[Math.Max(0, Reg("METER", meters[i]))]));
-                put(29 + 4 * i, 4, Reg("METER", "IAL") < 0 ? 0 : m_Registers[Reg("METER", "IAL") + i] / 10);
+                put(5 + 4 * i, 4, Math.Max(0, (int)m_Registers[Math.Max(0, Register("METER", meters[i]))]));
+                put(29 + 4 * i, 4, Register("METER", "IAL") < 0 ? 0 : m_Registers[Register("METER", "IAL") + i] / 10);
             }
             int function = 1 << (n % 16);
             put(81, 2, n % 2 == 0 ? function : 0);
@@ -199,7 +197,7 @@ namespace RelayStandIn
             put(117, 1, 2);
             put(190, 2, 6000);
             put(192, 1, n % 2 == 0 ? 2 : 0);
-            put(226, 1, Reg("PROFILE", "ACTIVE") < 0 ? 0 : m_Registers[Reg("PROFILE", "ACTIVE")]);
+            put(226, 1, Register("PROFILE", "ACTIVE") < 0 ? 0 : m_Registers[Register("PROFILE", "ACTIVE")]);
             DateTime time = m_Started.AddSeconds(EventSeconds * n);
             int[] bcd = { time.Second, time.Minute, time.Hour, (int)time.DayOfWeek + 1, time.Day, time.Month, time.Year % 100 };
             for (int i = 0; i < bcd.Length; i++)
@@ -272,6 +270,6 @@ namespace RelayStandIn
             return Encoding.ASCII.GetBytes(text.ToString());
         }
 
-        private int Meter(string id) => Reg("METER", id) < 0 ? 0 : m_Registers[Reg("METER", id)];
+        private int Meter(string id) => Register("METER", id) < 0 ? 0 : m_Registers[Register("METER", id)];
     }
 }

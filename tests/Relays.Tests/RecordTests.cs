@@ -50,6 +50,7 @@ namespace Relays.Tests
             CDataSet.DataSet.DataFlow.Close();
             CDeviceContext.DeviceContext.SwitchContextToMain();
             CDataSet.DataSet.SystemSettings.CreateSetting("CONNECT").Add("PROTOCOL", "MODBUS");
+            CDataSet.DataSet.SystemSettings.SaveToDefault();
             relay.Dispose();
         }
 
