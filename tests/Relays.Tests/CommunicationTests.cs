@@ -190,6 +190,8 @@ namespace Relays.Tests
                 settings.Add("LINK", "2");
                 settings.Add("PORT", "127.0.0.1");
                 settings.Add("TCPPORT", relay.Port.ToString());
+                settings.Add("ADDRESS", "1");
+                settings.Add("PROTOCOL", "MODBUS");
                 foreach (string code in new[] { "4321", "1234" })
                 {
                     using (FormConnect dlg = new FormConnect())
@@ -215,6 +217,8 @@ namespace Relays.Tests
             CStringCollection settings = CDataSet.DataSet.SystemSettings.CreateSetting("CONNECT");
             settings.Add("LINK", "2");
             settings.Add("PORT", "127.0.0.1");
+            settings.Add("ADDRESS", "1");
+            settings.Add("PROTOCOL", "MODBUS");
             int port;
             using (CRelayStandIn relay = new CRelayStandIn(0, m_Database, 99))
             {
