@@ -77,6 +77,7 @@ namespace RelayStandIn
             {
                 m_Registers[m_LockRegister] = (ushort)(CommLockActive ? 1 : 0);
             }
+            InitMetering(databasePath);
         }
 
         /// <summary>The bound port once started (the requested one before).</summary>
@@ -431,6 +432,7 @@ namespace RelayStandIn
         /// <summary>Called before registers are read; the rules of later jobs update them here.</summary>
         private void OnRead(int register, int count)
         {
+            UpdateMetering(register, count);
         }
 
         /// <summary>Seconds the relay stays silent after FACTORY/RESTART.</summary>
