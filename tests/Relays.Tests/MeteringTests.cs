@@ -9,6 +9,7 @@ using DeviceDataSet;
 using Main;
 using RelayStandIn;
 using Setpoint;
+using M3425AE;
 using Xunit;
 
 namespace Relays.Tests
@@ -81,6 +82,43 @@ namespace Relays.Tests
                 string first = freq.Text;
                 Assert.True(Wait(() => freq.Text != first));
                 Assert.InRange(double.Parse(freq.Text), 59.95, 60.05);
+            });
+        }
+
+        [Fact]
+        public void PhasorAndImpedanceChartsPlaceTheRelaysValues()
+        {
+            Monitor("005_M3425AE", 150, "08.03.00", "PHASE", (relay, window) =>
+            {
+                Label vb = Field<MeteringBox>(window, "metering_VB");
+                Assert.True(Wait(() => vb.Text.EndsWith("-120\u00B0")));
+                Utility.CVectorsGraph graph = Field<Utility.CVectorsGraph>(window, "m_VectorGraph");
+                // VB relative to VA (-120 degrees, zero up, counterclockwise) at half its length.
+                double a = (-90 + 120) * Math.PI / 180;
+                Point p = new Point((int)Math.Round(graph.Origin.X + graph.RadiusX * 0.5 * Math.Cos(a)), (int)Math.Round(graph.Origin.Y + graph.RadiusY * 0.5 * Math.Sin(a)));
+                Color color = CDataSet.DataSet.Device.PhasorVectors["VB"].Color;
+                PictureBox canvas = Field<PictureBox>(window, "_Graph");
+                using (Bitmap bitmap = new Bitmap(canvas.Width, canvas.Height))
+                {
+                    canvas.DrawToBitmap(bitmap, new Rectangle(Point.Empty, canvas.Size));
+                    Assert.Contains(new[] { -1, 0, 1 }, d => bitmap.GetPixel(p.X + d, p.Y).ToArgb() == color.ToArgb());
+                }
+            });
+            Monitor("005_M3425AE", 150, "08.03.00", "DISTANCE", (relay, window) =>
+            {
+                Utility.ChartControl chart = Field<Utility.ChartControl>(window, "chart");
+                MeteringBox rab = Field<MeteringBox>(window, "metering_RAB");
+                Assert.True(Wait(() => rab.Text != "0" && rab.Text != ""));
+                string first = rab.Text;
+                Assert.True(Wait(() => rab.Text != first));
+                int r = relay.Register("METER", "IMPEDANCE");
+                PointF z = new PointF((relay.GetRegister(r) << 16 | relay.GetRegister(r + 1)) / 100f, (relay.GetRegister(r + 2) << 16 | relay.GetRegister(r + 3)) / 100f);
+                using (Bitmap bitmap = new Bitmap(chart.Width, chart.Height))
+                {
+                    chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, chart.Size));
+                    // The three balanced loops share the point; CA's trace is drawn last.
+                    Assert.Equal(Field<MeteringBox>(window, "metering_RCA").ForeColor.ToArgb(), bitmap.GetPixel(chart.LogicToX(z.X), chart.LogicToY(z.Y)).ToArgb());
+                }
             });
         }
     }
