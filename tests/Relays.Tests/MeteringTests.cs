@@ -121,5 +121,19 @@ namespace Relays.Tests
                 }
             });
         }
+
+        [Fact]
+        public void FunctionStatusShowsThePickupBitTheRelaySets()
+        {
+            Monitor("006_M3430", 31, "03.01.00", "STATUS", (relay, window) =>
+            {
+                M3430.CStatusLabel[] labels = Field<GroupBox>(window, "group_Status").Controls.OfType<M3430.CStatusLabel>().ToArray();
+                M3430.CStatusLabel label = labels.First(l => l.BitMask < 32);
+                // The stand-in's pickup bit k is on from 2k s to 2k + 2 s on its clock.
+                relay.MeteringStart = DateTime.Now.AddSeconds(-2 * label.BitMask - 0.1);
+                Assert.True(Wait(() => Field<bool>(label, "m_PickupOn")));
+                Assert.All(labels.Where(l => l != label && l.BitMask != label.BitMask), l => Assert.False(Field<bool>(l, "m_PickupOn")));
+            });
+        }
     }
 }
