@@ -50,7 +50,7 @@ namespace Relays.Tests
                 settings.Add("TCPPORT", relay.Port.ToString());
                 using (FormConnect dlg = new FormConnect())
                 {
-                    MessageBoxes.Answer(DialogResult.OK, () => Assert.True(dlg.ConnectDevice()));
+                    bool ok = false; var texts = MessageBoxes.Answer(DialogResult.OK, () => ok = dlg.ConnectDevice()); Assert.True(ok, string.Join("|", texts));
                 }
                 try
                 {
@@ -78,7 +78,8 @@ namespace Relays.Tests
             {
                 Label va = Field<Label>(window, "metering_VA"), freq = Field<Label>(window, "metering_Freq");
                 Assert.True(Wait(() => va.Text != "0"));
-                Assert.Equal(relay.GetRegister(relay.Register("METER", "VPHA")) / 10.0, double.Parse(va.Text), 0);
+                double volts = relay.GetRegister(relay.Register("METER", "VPHA")) / 10.0;
+                Assert.InRange(double.Parse(va.Text), volts - 0.5, volts + 0.5);
                 string first = freq.Text;
                 Assert.True(Wait(() => freq.Text != first));
                 Assert.InRange(double.Parse(freq.Text), 59.95, 60.05);
