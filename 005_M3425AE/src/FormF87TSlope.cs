@@ -31,8 +31,8 @@ namespace M3425AE
             ClientSize = new Size(520, 420);
             chart = new ChartControl { Dock = DockStyle.Fill, XTitle = "Restraint (A)", YTitle = "Differential (A)" };
             chart.LeftTopMargin = new Point(40, 20);
+            chart.RightBottomMargin = new Point(16, 40);
             chart.XAxis.FormatString = chart.YAxis.FormatString = "F1";
-            chart.OnDrawChart += OnDrawChart;
             chart.OnPlot += OnPlot;
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 24 };
             for (int i = 0; i < 3; i++)
@@ -71,6 +71,7 @@ namespace M3425AE
             chart.XLogicMax = 2 * nominal;
             chart.YLogicMax = nominal;
             m_Setpoints.OnSetpointsChanged += OnSetpointsChanged;
+            chart.OnDrawChart += OnDrawChart;
             m_DataFlow = CDataSet.DataSet.DataFlow as CCommDataFlow;
             if (m_DataFlow != null)
             {
