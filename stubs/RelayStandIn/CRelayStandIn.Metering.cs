@@ -11,12 +11,12 @@ namespace RelayStandIn
 {
     /// <summary>
     /// Rules, t = seconds since MeteringStart: a balanced ABC set at nominal voltage turns once a
-    /// minute; currents (0.6 +- 0.3 of nominal) lag by 20 +- 10 degrees; the frequency swings
-    /// +-0.05 Hz around nominal; VX (the sync bus) slips one turn in 30 s. Pickup: one function
-    /// bit walks through the two pickup words, 2 s each; it times out (TIMEOUT, TARGET, output 1)
-    /// in the second half of its 2 s. Inputs count up every 5 s. Breaker monitor and 81A
-    /// accumulators add up between reads. Demand: mean current over the last 15 minutes; its
-    /// power at the mean power factor cos 20 degrees.
+    /// minute; currents (0.6 +- 0.3 of nominal) lag by 20 +- 10 degrees; the frequency first falls,
+    /// swinging +-0.05 Hz around nominal; VX (the sync bus) slips one turn in 30 s. Pickup: one
+    /// function bit walks through the two pickup words, 2 s each; it times out (TIMEOUT, TARGET,
+    /// output 1) in the second half of its 2 s. Inputs count up every 5 s. Between reads the
+    /// breaker monitor adds amp-cycles and 81A band n the cycles below nominal - 0.008 n Hz.
+    /// Demand: mean current over the last 15 minutes; its power at the mean power factor cos 20.
     /// </summary>
     public sealed partial class CRelayStandIn
     {
@@ -106,7 +106,7 @@ namespace RelayStandIn
             double fn = Init("FREQ") == 0 ? 50 : 60, inom = Init("CT") == 0 ? 1 : 5, vn = m_NominalVolts;
             double v = vn * (1 + 0.02 * Math.Sin(2 * Math.PI * t / 20));
             double i = inom * (0.6 + 0.3 * Math.Sin(2 * Math.PI * t / 90));
-            double phi = 20 + 10 * Math.Sin(2 * Math.PI * t / 45), f = fn + 0.05 * Math.Sin(2 * Math.PI * t / 30);
+            double phi = 20 + 10 * Math.Sin(2 * Math.PI * t / 45), f = fn - 0.05 * Math.Sin(2 * Math.PI * t / 30);
             double theta = 360 * t / 60, slip = 360 * t / 30, phiRad = phi * Math.PI / 180;
 
             Meter("VPHA", 0, v); Meter("VPHB", 0, v); Meter("VPHC", 0, v); Meter("VPHN", 0, 0.01 * v);
@@ -164,7 +164,7 @@ namespace RelayStandIn
             Meter32("DEMANDP", 0, demand / inom * Math.Cos(20 * Math.PI / 180));
             for (int k = 0; k < 3; k++)
             {
-                m_Accumulators[k] += i * fn * dt / 1000;
+                m_Accumulators[k] += i * fn * dt;
                 Meter32("BM", 2 * k, m_Accumulators[k]);
             }
             for (int k = 0; k < 6; k++)
