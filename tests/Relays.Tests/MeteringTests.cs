@@ -50,7 +50,9 @@ namespace Relays.Tests
                 settings.Add("TCPPORT", relay.Port.ToString());
                 using (FormConnect dlg = new FormConnect())
                 {
-                    bool ok = false; var texts = MessageBoxes.Answer(DialogResult.OK, () => ok = dlg.ConnectDevice()); Assert.True(ok, string.Join("|", texts));
+                    bool connected = false;
+                    string texts = string.Join("|", MessageBoxes.Answer(DialogResult.OK, () => connected = dlg.ConnectDevice()));
+                    Assert.True(connected, texts);
                 }
                 try
                 {
