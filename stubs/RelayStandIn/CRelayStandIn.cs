@@ -77,6 +77,7 @@ namespace RelayStandIn
             {
                 m_Registers[m_LockRegister] = (ushort)(CommLockActive ? 1 : 0);
             }
+            InitMetering(databasePath);
             LoadProfiles(databasePath);
         }
 
@@ -440,6 +441,7 @@ namespace RelayStandIn
         /// <summary>Called before registers are read; the rules of later jobs update them here.</summary>
         private void OnRead(int register, int count)
         {
+            UpdateMetering(register, count);
             ToolsRead(register, count);
             RecordRead(register, count);
         }
