@@ -41,6 +41,8 @@ namespace Main
             ToolStripMenuItem file = new ToolStripMenuItem("&File");
             file.DropDownItems.Add(CreateItem("MenuItem_New", "&New...", Keys.Control | Keys.N, MenuItem_New_Click));
             file.DropDownItems.Add(CreateItem("MenuItem_Open", "&Open...", Keys.Control | Keys.O, MenuItem_Open_Click));
+            file.DropDownItems.Add(CreateItem("MenuItem_CompareFiles", "Compare &setting files...", Keys.None, MenuItem_Compare_Click));
+            file.DropDownItems.Add(CreateItem("MenuItem_CompareDAT", "Compare .&dat files...", Keys.None, MenuItem_Compare_Click));
             file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add(CreateItem("MenuItem_Exit", "E&xit", Keys.None, MenuItem_Exit_Click));
             ToolStripMenuItem communication = new ToolStripMenuItem("&Communication");
@@ -115,6 +117,14 @@ namespace Main
         private void MenuItem_Open_Click(object sender, EventArgs e)
         {
             FormFileNew.OpenFile();
+        }
+
+        private void MenuItem_Compare_Click(object sender, EventArgs e)
+        {
+            using (M3425AE.FormMainFileCompare dlg = new M3425AE.FormMainFileCompare(((ToolStripItem)sender).Name == "MenuItem_CompareDAT" ? 1 : 0))
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void MenuItem_Connect_Click(object sender, EventArgs e)

@@ -583,8 +583,9 @@ namespace M3425AE
             doc.EndHtml();
 
             // Messages are pumped until the page has loaded, so callers can print or preview right
-            // after this returns.
-            while (browser.ReadyState != WebBrowserReadyState.Complete)
+            // after this returns; at most 5 s, as Mono's browser never completes.
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (browser.ReadyState != WebBrowserReadyState.Complete && DateTime.Now < end)
                 Application.DoEvents();
         }
 

@@ -798,8 +798,10 @@ namespace M3425AE {
             htmlWriter.AppendLine("</TABLE>");
             htmlWriter.EndHtml();
             // Messages are pumped until the document is complete, so print dialogs never see a
-            // partial page. On the printing path this also raises PrintDocument.
-            while (browser.ReadyState != WebBrowserReadyState.Complete)
+            // partial page, for at most 5 s (Mono's browser never completes). On the printing path
+            // this also raises PrintDocument.
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (browser.ReadyState != WebBrowserReadyState.Complete && DateTime.Now < end)
                 Application.DoEvents();
         }
 

@@ -279,7 +279,8 @@ namespace M3430
         private void PrintSystem(string id)
         {
 
-            CDevice dev=(CDevice)CDataSet.DataSet.Device;
+            // The M-3425A(E) windows open this form too, with their own CDevice.
+            string[] voltageNames = CDataSet.DataSet.Device is CDevice ? ((CDevice)CDataSet.DataSet.Device).m_Voltage_Name : ((M3425AE.CDevice)CDataSet.DataSet.Device).m_Voltage_Name;
 
             doc.BeginBlock(id, "Setup System");
 
@@ -290,7 +291,7 @@ namespace M3430
             doc.ShowSelection("Phase Rotation:", "ROTATION", new string[] { "ACB", "ABC" });
             doc.ShowDifference("Expanded I/O:", m_SetpointsSet["INIT"]["EIO"], m_FileSetpointsSet["INIT"]["EIO"], m_DisEnable);
             doc.ShowDifference("Nominal Voltage:", "NV");
-            doc.ShowSelection("VT Config:", "Vx", dev.m_Voltage_Name);
+            doc.ShowSelection("VT Config:", "Vx", voltageNames);
             doc.ShowDifference("V.T. Ratio:", "VT");
             doc.ShowDifference("V.T. Ground Ratio:", "VGR");
             doc.ShowDifference("C.T. W1 Phase Ratio:", "CTRW1");

@@ -583,8 +583,9 @@ namespace M3430
             builder.AppendLine("</TABLE>");
             builder.EndHtml();
 
-            // Make sure all HTML is loaded
-            while (browser.ReadyState != WebBrowserReadyState.Complete)
+            // Make sure all HTML is loaded (at most 5 s: Mono's browser never completes)
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (browser.ReadyState != WebBrowserReadyState.Complete && DateTime.Now < end)
                 Application.DoEvents();
         }
 
