@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using DeviceDataSet;
+using Main;
+using Setpoint;
+using Xunit;
+
+namespace Relays.Tests
+{
+    /// <summary>
+    /// Reports, I/O map and .dat import through the program's windows.
+    /// </summary>
+    [Collection("Program")]
+    public class ReportTests
+    {
+        // A relay file (version 08.03 where the type reads one): profile at 512 (50 Hz, 5 A, VT
+        // config 2, NV, NI 4.00, seal-in 1 40), then 24 stage 1 enabled with outputs 1, 2 and 13.
+        static byte[] Dat(string type, int nv)
+        {
+            byte[] d = new byte[512 + 84 + 66];
+            Action<int, int> put = (o, v) => { d[o] = (byte)v; d[o + 1] = (byte)(v >> 8); };
+            Encoding.ASCII.GetBytes(type, 0, 6, d, 8);
+            put(362, 803);
+            d[516] = 1;
+            d[518] = 2;
+            put(520, nv);
+            put(522, 400);
+            put(524, 40);
+            Encoding.ASCII.GetBytes("24", 0, 2, d, 596);
+            put(600, 1);
+            put(602, 0x80);
+            put(604, 3);
+            put(606, 150);
+            put(608, 600);
+            put(654, 0x10);
+            d[512] = (byte)-d.Skip(513).Take(83).Sum(b => b);
+            return d;
+        }
+
+        static FormMainFrame ImportDat(string type, int nv)
+        {
+            FormMainFrame main = StartTests.Start();
+            string file = Path.Combine(Path.GetTempPath(), "relay.dat");
+            File.WriteAllBytes(file, Dat(type, nv));
+            bool opened = false;
+            MessageBoxes.Answer(DialogResult.OK, () => opened = FormMainFrame.OpenFile(file));
+            Assert.True(opened);
+            return main;
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null) return (T)field.GetValue(form);
+            }
+        }
+
+        [Fact]
+        public void DatFileImportsIntoTheSameValues()
+        {
+            using (FormMainFrame main = ImportDat("M-3425", 1150))
+            {
+                CSetpointsSet set = CDataSet.DataSet.SetpointsSet;
+                Assert.Equal(new[] { 50, 5 }, new[] { CDataSet.DataSet.Device.NominalFrequency, CDataSet.DataSet.Device.NominalCurrent });
+                Assert.Equal(new[] { 2, 1150, 400, 40 }, new[] { "VTCONFIG", "NV", "NI", "SEAL1" }.Select(id => set["SYSTEM"][id].Value));
+                Assert.Equal(new[] { 0x8003, 0x10, 150, 600 }, new[] { "DT1.E", "DT1.O", "DT1.PU", "DT1.DL" }.Select(id => set["24"][id].Value));
+                Assert.EndsWith("relay.ips", ((CLocalDataFlow)CDataSet.DataSet.DataFlow).LocalFileName);
+                byte[] d = Dat("M-3425", 1150);
+                d[520]++;
+                Assert.False(new M3425AE.CDATFileParser().GetSetting(d, set));
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+            }
+        }
+    
+        [Fact]
+        public void AllSetpointsDocumentHoldsEveryFunctionsValues()
+        {
+            using (FormMainFrame main = ImportDat("M-3430", 115))
+            using (M3430.FormAllSettings form = new M3430.FormAllSettings())
+            {
+                form.Show();
+                string html = Field<Utility.CAllSetpointsHtmlDoc>(form, "doc").GetDocumentString();
+                CCollectionBase list = Field<CCollectionBase>(form, "m_List");
+                Assert.All(Enumerable.Range(0, list.Count).Select(list.GetKey), id => Assert.Contains("<!--/" + id + "-->", html));
+                Assert.Contains("<TD>Pickup:</TD><TD>150 %</TD></TR>" + Environment.NewLine + "<TR><TD>Time Delay:</TD><TD>600 Cycles (12.00 s)", html);
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+            }
+        }
+
+        [Fact]
+        public void IOMapTogglesAndSavesAnOutput()
+        {
+            using (FormMainFrame main = ImportDat("M-3430", 115))
+            {
+                using (M3430.FormIOMap form = new M3430.FormIOMap())
+                {
+                    form.Show();
+                    Utility.CIOControl io = Field<Utility.CIOControl>(form, "io");
+                    CSetpoint e = io[0].InputSetpoint;
+                    int before = e.Value;
+                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(io, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 2, 2, 0) });
+                    ToolStripButton save = Field<ToolStripButton>(form, "Toolbar_Save");
+                    Assert.True(save.Enabled);
+                    Assert.Equal(before ^ 1, io[0].OutputsValue & 0xFF | before & ~0xFF);
+                    save.PerformClick();
+                    Assert.False(save.Enabled);
+                    Assert.Equal(before ^ 1, e.Value);
+                    Assert.Same(e, CDataSet.DataSet.SetpointsSet[CDataSet.DataSet.Device.Functions.SubFunctions[0].Parent.Name].Cast<CSetpoint>().First());
+                }
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+            }
+        }
+    }
+}
