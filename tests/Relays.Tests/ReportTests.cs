@@ -117,5 +117,39 @@ namespace Relays.Tests
                 CDeviceContext.DeviceContext.SwitchContextToMain();
             }
         }
+    
+        [Fact]
+        public void CompareMarksExactlyTheTwoDifferentSetpoints()
+        {
+            string[] files = { Path.Combine(Path.GetTempPath(), "edit.ips"), Path.Combine(Path.GetTempPath(), "reference.ips") };
+            using (FormMainFrame main = ImportDat("M-3425", 1150))
+            {
+                Assert.True(new Utility.CSaveSetpointsFile().Save(files[1]));
+                CDataSet.DataSet.SetpointsSet["24"]["DT1.PU"].Value = 160;
+                CDataSet.DataSet.SetpointsSet["SYSTEM"]["NI"].Value = 500;
+                Assert.True(new Utility.CSaveSetpointsFile().Save(files[0]));
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+                int next = 0;
+                using (Timer timer = new Timer { Interval = 100 })
+                using (M3425AE.FormMainFileCompare form = new M3425AE.FormMainFileCompare(0))
+                {
+                    timer.Tick += delegate
+                    {
+                        // Mono's file dialogs: the edit file, then the reference file.
+                        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToArray())
+                        {
+                            Control[] all = dialog.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToArray();
+                            all.Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = files[next++];
+                            all.OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    MessageBoxes.Answer(DialogResult.OK, () => form.Show());
+                    string html = Field<Utility.CFileDifference>(form, "doc").GetDocumentString();
+                    Assert.Equal(new[] { "Nominal Current:</TD><TD>5.00</TD><TD>4.00", "Pickup:</TD><TD>160</TD><TD>150" },
+                        System.Text.RegularExpressions.Regex.Matches(html, "<TR class='DIFF'><TD>(.*)</TD></TR>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+                }
+            }
+        }
     }
 }
