@@ -108,5 +108,65 @@ namespace Relays.Tests
                 }
             }
         }
+
+        [Fact]
+        public void EveryModelsNewFileKeepsAnEditedValueThroughSaveAndReopen()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "settingfiletest.ips");
+            using (FormMainFrame main = StartTests.Start())
+            {
+                main.Show();
+                foreach (string[] model in Models.Where(m => m[0] != "150" || m[1] == "08.03.00"))
+                {
+                    NewFile(model[0], model[1], 1, 1);
+                    Assert.Equal(6700, CDataSet.DataSet.SetpointsSet["81"]["1.PU"].Max);
+                    Assert.NotEqual(5000, CDataSet.DataSet.SetpointsSet["21"]["1.DIAMETER"].Max);
+                    CFunctions functions = CDataSet.DataSet.Device.Functions;
+                    ToolStripItem[] items = main.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripDropDownButton>())
+                        .SelectMany(b => b.DropDownItems.Cast<ToolStripItem>()).ToArray();
+                    for (int i = 0; i < functions.Count; i++)
+                    {
+                        Assert.True(functions[i].Activated || !items.First(t => (string)t.Tag == functions[i].Name).Enabled, functions[i].Name);
+                    }
+                    Assert.Equal(model[0] == "33", Enumerable.Range(0, functions.Count).Any(i => !functions[i].Activated));
+                    CSetpoint edited = null;
+                    int value = 0;
+                    using (Timer timer = new Timer { Interval = 50 })
+                    {
+                        timer.Tick += delegate
+                        {
+                            Form form = Application.OpenForms.OfType<M3430.FormSetpointsBase>().FirstOrDefault(f => f.Visible);
+                            if (form == null) return;
+                            timer.Stop();
+                            BasicControls.EditControl edit = Controls(form).OfType<BasicControls.EditControl>().First();
+                            edited = (CSetpoint)typeof(BasicControls.EditControl).GetField("m_Low", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                            int old = edited.Value;
+                            edit.GetTextBox().Text = BasicControls.EditBox.Format(edit.Max + edit.Increment, edit.Scaled);
+                            Assert.Equal(old, edited.Value);
+                            value = old == edit.Max ? edit.Min : edit.Max;
+                            edit.GetTextBox().Text = BasicControls.EditBox.Format(value, edit.Scaled);
+                            Assert.Equal(value, edited.Value);
+                            ((Button)typeof(M3430.FormSetpointsBase).GetField("save", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                        };
+                        timer.Start();
+                        Assert.Equal(DialogResult.OK, CDataSet.DataSet.Functors.Run("FUNCTIONS", "59", main));
+                    }
+                    Assert.True(new Utility.CSaveSetpointsFile().Save(path));
+                    string id = edited.ID, tag = CDeviceControl.DeviceControl.FirmwareVersionContextTag;
+                    CDeviceContext.DeviceContext.SwitchContextToMain();
+                    bool loaded = false;
+                    WhileClosing(() => loaded = FormFileNew.LoadFile(path), null);
+                    Assert.True(loaded, model[0]);
+                    Assert.Equal(tag, CDeviceControl.DeviceControl.FirmwareVersionContextTag);
+                    Assert.Equal(value, CDataSet.DataSet.SetpointsSet["59"][id].Value);
+                    CDeviceContext.DeviceContext.SwitchContextToMain();
+                }
+            }
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+        }
     }
 }
