@@ -87,7 +87,7 @@ namespace Relays.Tests
                 {
                     NewFile(model[0], model[1], 1, 1);
                     CFunctions functions = CDataSet.DataSet.Device.Functions;
-                    foreach (string tag in Enumerable.Range(0, functions.Count).Select(i => functions[i].Name.Replace("21/78", "21")).Concat(new[] { "SYSTEM", "OSCSETUP" }))
+                    foreach (string tag in Enumerable.Range(0, functions.Count).Select(i => functions[i].Name.Replace("21/78", "21")).Concat(new[] { "SYSTEM", "OSCSETUP", "Setpoints" }))
                     {
                         List<string> shown = new List<string>();
                         faults.Clear();
@@ -95,7 +95,8 @@ namespace Relays.Tests
                         List<string> texts;
                         try
                         {
-                            texts = WhileClosing(() => CDataSet.DataSet.Functors.Run("FUNCTIONS", tag, main), shown);
+                            object window = CDataSet.DataSet.Functors["FUNCTIONS"].Target;
+                            texts = WhileClosing(() => (tag == "Setpoints" ? window.GetType().GetMethod("ShowSystemDiaglog") : window.GetType().GetMethod("ShowFunctionDiaglog")).Invoke(window, new object[] { tag, main }), shown);
                         }
                         finally
                         {
