@@ -1,43 +1,18 @@
-using System;
-
 namespace M3430
 {
     /// <summary>
-    /// Loads a firmware file and writes it to the relay: issue [K].
+    /// The firmware update of M3425AE; with false, images are not checked against the relay's ID
+    /// (the D-0085V relay takes the base model's images).
     /// </summary>
-    public class CFirmwareupdate
+    public class CFirmwareupdate : M3425AE.CFirmwareUpdate
     {
         public CFirmwareupdate()
         {
         }
 
-        public CFirmwareupdate(bool backup)
+        public CFirmwareupdate(bool checkDevice)
         {
-        }
-
-        public bool SilentMode
-        {
-            set { throw new NotImplementedException("[K] firmware update"); }
-        }
-
-        public bool FirmwareUpdated
-        {
-            get { throw new NotImplementedException("[K] firmware update"); }
-        }
-
-        public void Run()
-        {
-            throw new NotImplementedException("[K] firmware update");
-        }
-
-        public bool LoadFirmware()
-        {
-            throw new NotImplementedException("[K] firmware update");
-        }
-
-        public bool WriteToDevice()
-        {
-            throw new NotImplementedException("[K] firmware update");
+            m_CheckDevice = checkDevice;
         }
     }
 }

@@ -415,6 +415,7 @@ namespace RelayStandIn
         /// <summary>A register write from a client; a write of the comm code to UNLOCK clears LOCK.</summary>
         private void Write(int register, ushort value)
         {
+            FactoryWrite(register, value);
             m_Registers[register] = value;
             if (register == m_UnlockRegister && CommLockActive && value == m_CommCode)
             {
@@ -431,6 +432,7 @@ namespace RelayStandIn
         /// <summary>Called before registers are read; the rules of later jobs update them here.</summary>
         private void OnRead(int register, int count)
         {
+            FactoryRead(register, count);
         }
 
         /// <summary>Seconds the relay stays silent after FACTORY/RESTART.</summary>
@@ -441,6 +443,7 @@ namespace RelayStandIn
         /// <summary>Function 0x41 (the program's FactorySet): FACTORY/RESTART restarts the relay.</summary>
         private void FactoryCommand(int register)
         {
+            Calibrate(register);
             if (register == Register("FACTORY", "RESTART"))
             {
                 m_RestartedUntil = DateTime.Now.AddSeconds(RestartSeconds);
