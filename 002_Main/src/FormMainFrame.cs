@@ -45,6 +45,7 @@ namespace Main
             file.DropDownItems.Add(CreateItem("MenuItem_Exit", "E&xit", Keys.None, MenuItem_Exit_Click));
             ToolStripMenuItem communication = new ToolStripMenuItem("&Communication");
             communication.DropDownItems.Add(CreateItem("MenuItem_Connect", "&Connect...", Keys.None, MenuItem_Connect_Click));
+            communication.DropDownItems.Add(CreateItem("MenuItem_Utility", "Connect &Utility...", Keys.None, MenuItem_Utility_Click));
             ToolStripMenuItem help = new ToolStripMenuItem("&Help");
             help.DropDownItems.Add(CreateItem("MenuItem_About", "&About...", Keys.None, MenuItem_About_Click));
             _MainMenu.Items.AddRange(new ToolStripItem[] { file, communication, help });
@@ -122,6 +123,22 @@ namespace Main
             using (FormConnect dlg = new FormConnect())
             {
                 dlg.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Connects through the catalog's UTILITY domain, whose contexts are the utility windows.
+        /// </summary>
+        private void MenuItem_Utility_Click(object sender, EventArgs e)
+        {
+            CDeviceControl.DeviceControl.DomainName = "UTILITY";
+            try
+            {
+                MenuItem_Connect_Click(sender, e);
+            }
+            finally
+            {
+                CDeviceControl.DeviceControl.DomainName = "DEVICE";
             }
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for a relay: its EEPROM window, factory commands (calibration, restart) and firmware
+// Stand-in for a relay: its EEPROM window, factory commands (system type, calibration) and firmware
 // update. Not a device implementation.
 
 using System;
@@ -27,7 +27,9 @@ namespace RelayStandIn
         private void FactoryWrite(int register, ushort value)
         {
             m_Defaults = m_Defaults ?? (ushort[])m_Registers.Clone();
-            if (register == EepromData)
+            if (register == Register("FACTORY", "FREQ"))
+                m_Registers[Register("INIT", "FREQ")] = value;
+            else if (register == EepromData)
                 m_Eeprom[m_Registers[EepromAddress] & 0x1FFF] = (byte)value;
             else if (register >= FirmwareData && register < FirmwareData + FirmwareWindow)
                 m_Image.Add(value);
@@ -49,11 +51,13 @@ namespace RelayStandIn
         }
 
         /// <summary>
-        /// A calibration command measures: the gain words of the calibration data (EEPROM 128..)
+        /// FACTORY/CT1A and CT5A set the nominal current. A calibration command measures: the gain words of the calibration data (EEPROM 128..)
         /// get values that drift with the time, the status reads 0 (pass), and the relay restarts.
         /// </summary>
         private void Calibrate(int register)
         {
+            if (register == Register("FACTORY", "CT1A") || register == Register("FACTORY", "CT5A"))
+                m_Registers[Register("INIT", "CT")] = (ushort)(register == Register("FACTORY", "CT1A") ? 0 : 1);
             if (register < Register("FACTORY", "CALIBRATE") || register >= Register("FACTORY", "CALIBSTATUS"))
                 return;
             int drift = DateTime.Now.Second;
