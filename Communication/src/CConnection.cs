@@ -166,6 +166,7 @@ namespace Communication
         public StopBits StopBits = StopBits.One;
         public Parity Parity = Parity.None;
         protected SerialPort m_Port;
+        protected Stream m_Stream;
 
         public override string Name
         {
@@ -174,12 +175,12 @@ namespace Communication
 
         public override bool IsOpen
         {
-            get { return m_Port != null && m_Port.IsOpen; }
+            get { return m_Stream != null || m_Port != null && m_Port.IsOpen; }
         }
 
         protected override Stream DataStream
         {
-            get { return m_Port.BaseStream; }
+            get { return m_Stream ?? m_Port.BaseStream; }
         }
 
         public virtual bool SetSettings(int baudRate, int dataBits, int stopBits)
@@ -202,8 +203,25 @@ namespace Communication
             catch
             {
                 Close();
+            }
+            try
+            {
+                // Mono cannot set the line signals of a pseudo-terminal: open it as a plain
+                // stream; its own settings (raw, read timeout) then apply.
+                m_Stream = new FileStream(PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                return true;
+            }
+            catch
+            {
                 return false;
             }
+        }
+
+        public override bool Write(byte[] data, int count)
+        {
+            // Mono's FileStream writes the bytes it read last again unless flushed first.
+            m_Stream?.Flush();
+            return base.Write(data, count);
         }
 
         public override void Close()
@@ -213,6 +231,8 @@ namespace Communication
                 m_Port.Close();
             }
             m_Port = null;
+            m_Stream?.Close();
+            m_Stream = null;
         }
 
         public override void DiscardInput()
@@ -228,7 +248,8 @@ namespace Communication
 
         protected override void SetStreamTimeout(int milliseconds)
         {
-            m_Port.ReadTimeout = milliseconds;
+            if (m_Port != null)
+                m_Port.ReadTimeout = milliseconds;
         }
     }
 }

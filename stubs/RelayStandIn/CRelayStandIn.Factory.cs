@@ -26,7 +26,6 @@ namespace RelayStandIn
         /// </summary>
         private void FactoryWrite(int register, ushort value)
         {
-            m_Defaults = m_Defaults ?? (ushort[])m_Registers.Clone();
             if (register == Register("FACTORY", "FREQ"))
                 m_Registers[Register("INIT", "FREQ")] = value;
             else if (register == EepromData)

@@ -50,6 +50,7 @@ namespace RelayStandIn
             m_CommCode = commCode;
 
             int rootId = databasePath == null ? 0 : CSetpointDatabase.Load(databasePath, m_Registers, m_Names);
+            m_Defaults = (ushort[])m_Registers.Clone();
 
             string[] parts = (version ?? "").Split('.');
             if (parts.Length != 3)
@@ -205,7 +206,7 @@ namespace RelayStandIn
         }
 
         /// <summary>Reads one request: 2 bytes, then the rest whose length the function tells. Null when the client closed.</summary>
-        private static byte[] ReadFrame(TcpClient client, NetworkStream stream)
+        private static byte[] ReadFrame(TcpClient client, Stream stream)
         {
             MemoryStream frame = new MemoryStream();
             if (!ReadInto(stream, frame, 2))
@@ -229,14 +230,14 @@ namespace RelayStandIn
                 default:
                     // Unknown length: take whatever has arrived shortly after.
                     Thread.Sleep(50);
-                    complete = ReadInto(stream, frame, Math.Min(client.Available, 256));
+                    complete = ReadInto(stream, frame, Math.Min(client?.Available ?? 0, 256));
                     break;
             }
             return complete ? frame.ToArray() : null;
         }
 
         /// <summary>Second protocol: [a][fn][page nibble][reg lo][n][data for 06: 2n bytes | 09: block lo][checksum].</summary>
-        private static byte[] ReadBecoFrame(NetworkStream stream)
+        private static byte[] ReadBecoFrame(Stream stream)
         {
             MemoryStream frame = new MemoryStream();
             if (!ReadInto(stream, frame, 5))
@@ -323,7 +324,7 @@ namespace RelayStandIn
             }
         }
 
-        private static bool ReadInto(NetworkStream stream, MemoryStream frame, int count)
+        private static bool ReadInto(Stream stream, MemoryStream frame, int count)
         {
             byte[] buffer = new byte[count];
             int done = 0;

@@ -11,7 +11,7 @@ namespace RelayStandIn
     internal static class Program
     {
         private const string Usage = "usage: RelayStandIn --port P [--db FILE] [--id N] [--version NN.NN.NN] "
-            + "[--address N] [--comm-code N] [--password3 N] [--protocol MODBUS|BECO]";
+            + "[--address N] [--comm-code N] [--password3 N] [--protocol MODBUS|BECO] [--pty yes]";
 
         private static int Main(string[] args)
         {
@@ -23,6 +23,7 @@ namespace RelayStandIn
             int commCode = 0;
             int? password3 = null;
             bool beco = false;
+            bool pty = false;
             try
             {
                 for (int i = 0; i < args.Length; i += 2)
@@ -42,6 +43,7 @@ namespace RelayStandIn
                         case "--comm-code": commCode = ParseInt(value); break;
                         case "--password3": password3 = ParseInt(value); break;
                         case "--protocol": beco = value == "BECO"; break;
+                        case "--pty": pty = value == "yes"; break;
                         default: throw new ArgumentException("unknown option " + args[i]);
                     }
                 }
@@ -64,6 +66,10 @@ namespace RelayStandIn
                     relay.Beco = beco;
                     relay.Start();
                     Console.WriteLine("RelayStandIn listening on 127.0.0.1:" + relay.Port);
+                    if (pty)
+                    {
+                        Console.WriteLine("RelayStandIn serial port: " + relay.StartPty());
+                    }
                     if (Console.ReadLine() == null)
                     {
                         // No console input (e.g. started in the background): run until killed.
