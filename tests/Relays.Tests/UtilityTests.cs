@@ -74,7 +74,7 @@ namespace Relays.Tests
                     {
                         foreach (Form open in Application.OpenForms)
                         {
-                            if (open != form) { closer.Stop(); open.Close(); break; }
+                            if (open.GetType().Name == "MessageBoxForm") { closer.Stop(); open.Close(); break; }
                         }
                     };
                     closer.Start();
