@@ -9,7 +9,7 @@ namespace RelayStandIn
     public sealed partial class CRelayStandIn
     {
         private const int EepromAddress = 0x733, EepromData = 0x734;
-        public const int FirmwareCommand = 0x740, FirmwareData = 0x742, FirmwareWindow = 64;
+        private const int FirmwareCommand = 0x740, FirmwareData = 0x742, FirmwareWindow = 64;
 
         private readonly byte[] m_Eeprom = new byte[8192];
         private readonly List<ushort> m_Image = new List<ushort>();
