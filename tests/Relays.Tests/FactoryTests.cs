@@ -81,7 +81,7 @@ namespace Relays.Tests
             ((Button)form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
         }
 
-        [Fact(Skip = "passes alone; a later test's host crashes after it (pty, under investigation)")]
+        [Fact]
         public void FirmwareUpdateOverSerialInstallsTheImageAndRestoresTheSetpoints()
         {
             using (CRelayStandIn relay = Relay("006_M3430", 31, "03.00.00"))
