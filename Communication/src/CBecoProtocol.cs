@@ -85,26 +85,8 @@ namespace Communication
             frame[3] = (byte)register;
             Array.Copy(payload, 0, frame, 4, payload.Length);
             frame[frame.Length - 1] = Checksum(frame, frame.Length - 1);
-            Connection.DiscardInput();
-            if (!Connection.Write(frame, frame.Length))
-            {
-                m_LastError = ERR_TXTIMEOUT;
-                return null;
-            }
-            Connection.ReadTimeout = timeout;
-            byte[] head = new byte[3];
-            if (!Connection.Read(head, 3))
-            {
-                m_LastError = ERR_RXTIMEOUT;
-                return null;
-            }
-            byte[] reply = new byte[head[1] + 4];
-            Array.Copy(head, reply, 3);
-            if (!Connection.Read(reply, 3, reply.Length - 3))
-            {
-                m_LastError = ERR_RXTIMEOUT;
-                return null;
-            }
+            byte[] reply = Exchange(frame, timeout, delegate(byte[] head) { return head[1] + 4; });
+            if (reply == null) return null;
             if (Checksum(reply, reply.Length) != 0)
             {
                 m_LastError = ERR_CHECK;

@@ -70,31 +70,14 @@ namespace Communication
             frame[0] = (byte)m_Address;
             Array.Copy(pdu, 0, frame, 1, pdu.Length);
             AppendCrc(frame, frame.Length - 2);
-            Connection.DiscardInput();
-            if (!Connection.Write(frame, frame.Length))
+            byte[] reply = Exchange(frame, timeout, delegate(byte[] head)
             {
-                m_LastError = ERR_TXTIMEOUT;
-                return null;
-            }
-            Connection.ReadTimeout = timeout;
-            byte[] head = new byte[3];
-            if (!Connection.Read(head, 3))
-            {
-                m_LastError = ERR_RXTIMEOUT;
-                return null;
-            }
-            int length;
-            if ((head[1] & 0x80) != 0) length = 5;
-            else if (head[1] == 0x03) length = 5 + head[2];
-            else if (head[1] == FUNCTION_FACTORY) length = 6;
-            else length = 8;
-            byte[] reply = new byte[length];
-            Array.Copy(head, reply, 3);
-            if (!Connection.Read(reply, 3, length - 3))
-            {
-                m_LastError = ERR_RXTIMEOUT;
-                return null;
-            }
+                if ((head[1] & 0x80) != 0) return 5;
+                if (head[1] == 0x03) return 5 + head[2];
+                return head[1] == FUNCTION_FACTORY ? 6 : 8;
+            });
+            if (reply == null) return null;
+            int length = reply.Length;
             if (Crc(reply, length - 2) != (reply[length - 2] | (reply[length - 1] << 8)))
             {
                 m_LastError = ERR_CHECK;

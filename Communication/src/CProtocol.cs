@@ -214,6 +214,35 @@ namespace Communication
             throw new CommunicationException(m_LastError, new string(GetLastErrorMessage()));
         }
 
+        /// <summary>
+        /// Sends frame and reads the reply: its first three bytes, then the rest up to the length
+        /// that replyLength gives from them. Null with the error recorded when it fails.
+        /// </summary>
+        protected byte[] Exchange(byte[] frame, int timeout, Func<byte[], int> replyLength)
+        {
+            Connection.DiscardInput();
+            if (!Connection.Write(frame, frame.Length))
+            {
+                m_LastError = ERR_TXTIMEOUT;
+                return null;
+            }
+            Connection.ReadTimeout = timeout;
+            byte[] head = new byte[3];
+            if (!Connection.Read(head, 3))
+            {
+                m_LastError = ERR_RXTIMEOUT;
+                return null;
+            }
+            byte[] reply = new byte[replyLength(head)];
+            Array.Copy(head, reply, 3);
+            if (!Connection.Read(reply, 3, reply.Length - 3))
+            {
+                m_LastError = ERR_RXTIMEOUT;
+                return null;
+            }
+            return reply;
+        }
+
         protected int TakeResponseTimeout()
         {
             int timeout = m_OneTimeDelay > 0 ? m_OneTimeDelay : ResponseTimeout;
