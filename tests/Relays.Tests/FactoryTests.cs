@@ -42,7 +42,7 @@ namespace Relays.Tests
         }
 
         /// <summary>Runs action, answering message boxes with answer and file dialogs with file.</summary>
-        static void Answer(DialogResult answer, string file, Action action)
+        internal static void Answer(DialogResult answer, string file, Action action)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate

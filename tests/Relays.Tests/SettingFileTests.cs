@@ -165,6 +165,67 @@ namespace Relays.Tests
             }
         }
 
+        [Fact]
+        public void ImportTakesActivatedFunctionsFromAFileAndCloseAsksToSave()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "import.ips");
+            using (FormMainFrame main = StartTests.Start())
+            {
+                main.Show();
+                NewFile("150", "08.03.00", 1, 1);
+                CSetpoint pickup = CDataSet.DataSet.SetpointsSet["59"]["1.PU"];
+                int old = pickup.Value;
+                pickup.Value = pickup.Max;
+                Assert.True(new Utility.CSaveSetpointsFile().Save(path));
+                pickup.Value = old;
+                CDataSet.DataSet.Device.Functions["25"].Activated = false;
+                List<string> listed = new List<string>();
+                using (Timer timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += delegate
+                    {
+                        M3430.FormImportSetting form = Application.OpenForms.OfType<M3430.FormImportSetting>().FirstOrDefault();
+                        ListView list = form == null ? null : Controls(form).OfType<ListView>().Single();
+                        if (list == null || list.Items.Count == 0 || listed.Count > 0) return;
+                        listed.AddRange(list.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
+                        ((Button)typeof(M3430.FormImportSetting).GetField("save", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                    };
+                    timer.Start();
+                    FactoryTests.Answer(DialogResult.OK, path, () => Assert.Equal(DialogResult.OK, M3425AE.FormMain.ShowToolsDialog("IMPORT", main)));
+                }
+                Assert.Contains("59", listed);
+                Assert.Equal("SYSTEM", listed[0]);
+                Assert.DoesNotContain("25", listed);
+                Assert.Equal(pickup.Max, pickup.Value);
+                ToolStripItem close = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "&Close");
+                Assert.Single(MessageBoxes.Answer(DialogResult.Cancel, close.PerformClick));
+                Assert.NotNull(CDataSet.DataSet.DataFlow);
+                Assert.Single(MessageBoxes.Answer(DialogResult.No, close.PerformClick));
+                Assert.DoesNotContain(main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First().DropDownItems.Cast<ToolStripItem>(), i => i.Text == "&Close");
+            }
+        }
+
+        [Fact]
+        public void AFileGivenAfterTheMarkerOpensAtTheStart()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "start.ips");
+            using (FormMainFrame main = StartTests.Start())
+            {
+                main.Show();
+                NewFile("33", "03.00.00", 1, 1);
+                Assert.True(new Utility.CSaveSetpointsFile().Save(path));
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+            }
+            using (FormMainFrame main = new FormMainFrame())
+            {
+                Program.CreateContext(main, new[] { "IPSCOM", path });
+                MessageBoxes.Answer(DialogResult.OK, main.Show);
+                Assert.EndsWith("start.ips", ((CLocalDataFlow)CDataSet.DataSet.DataFlow).LocalFileName);
+                Assert.Equal("33", CDataSet.DataSet.SetpointsSet.ID);
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+            }
+        }
+
         static IEnumerable<Control> Controls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
