@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using M3425A.Resources;
 
 using M3425AE;
-using FormAllSettings = M3430.FormAllSettings;
+using FormAllSettings = M3425AE.FormAllSettings;
 using FormOscSetup = M3430.FormOscSetup;
 using FormCounterStatus = M3430.FormCounterStatus;
 using FormDSP = M3430.FormDSP;

@@ -714,22 +714,22 @@ namespace M3430
 		/// Initiate inputs start at bit 8, so an IINITE of 0x05 becomes 0x0500 before the optional
 		/// second word is added at bit 16.
 		/// </summary>
-		private string InitiateInputsToString(CSetpoint input, CSetpoint input1)
+		protected string InitiateInputsToString(CSetpoint input, CSetpoint input1)
 		{
 			return CIOExt.GetActiveInput((input.Value << 8) | (input1 != null ? (input1.Value << 16) : 0));
 		}
 
-		private string InitiateInputsToString(CSetpoint input)
+		protected string InitiateInputsToString(CSetpoint input)
 		{
 			return CIOExt.GetActiveInput(input.Value << 8);
 		}
 
-		private string OutputsToString(CSetpoint output, CSetpoint output1)
+		protected string OutputsToString(CSetpoint output, CSetpoint output1)
 		{
 			return CIOExt.GetActiveOutput(output.Value | (output1 != null ? (output1.Value << 16) : 0));
 		}
 
-		private string OutputsToString(CSetpoint output)
+		protected string OutputsToString(CSetpoint output)
 		{
 			return CIOExt.GetActiveOutput(output.Value);
 		}
@@ -738,7 +738,7 @@ namespace M3430
 		/// The ".E" setpoint is used for the enable state and also as the low word of both the
 		/// input and output masks.
 		/// </summary>
-		private CSetpoint StartSubBlock(CFunction function, CSetpoints setpoints, string id)
+		protected CSetpoint StartSubBlock(CFunction function, CSetpoints setpoints, string id)
 		{
 			CSetpoint e = setpoints[id + ".E"];
 			// A sub-block counts as enabled only if the function is enabled and E shares a bit
@@ -783,7 +783,7 @@ namespace M3430
 		/// <summary>
 		/// The delay is always the setpoint stored right after the pickup.
 		/// </summary>
-		private void PrintPUDL(CSetpoint s, string unit)
+		protected void PrintPUDL(CSetpoint s, string unit)
 		{
 			s = doc.PrintValue("Pickup:",		s, unit);
 			doc.PrintDelay(s.Next);
@@ -797,7 +797,7 @@ namespace M3430
 			return "Disabled";
 		}
 
-		private void PrintEnable(string caption, bool enabled)
+		protected void PrintEnable(string caption, bool enabled)
 		{
 			doc.PrintValue(caption, enabled ? "Enabled" : "Disabled");
 		}
@@ -806,7 +806,7 @@ namespace M3430
 		/// The curve is read from the setpoint after the pickup and the dial from the one after
 		/// that.
 		/// </summary>
-		private CSetpoint PrintInverseTime(CSetpoints s, string caption, string id)
+		protected CSetpoint PrintInverseTime(CSetpoints s, string caption, string id)
 		{
 			CSetpoint e = StartSubBlock(caption, s, id);
 			CSetpoint next = doc.PrintValue("Pickup:", s[id + ".PU"], "A");
