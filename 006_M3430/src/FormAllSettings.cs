@@ -354,7 +354,7 @@ namespace M3430
 				if (s.Value == 1) {
 					doc.PrintValue("F78 Enable:", s.Value == 0 ? "Disable" : "Enable");
 					s	= doc.PrintValue("Blinder Impedance:", setpoints["BLINDERZ"], "Ohm");
-					doc.PrintValue("TRIP MHO RESET:", s.Value == 0 ? "Disable" : "Enable");
+					doc.PrintValue("TRIP MHO RESET:", setpoints["TRMHORESET"].Value == 0 ? "Disable" : "Enable");
 				}
 			}
 			doc.EndBlock();

@@ -94,6 +94,23 @@ namespace Relays.Tests
         }
 
         [Fact]
+        public void AllSetpointsPrintTheTripMhoResetOptionOfTheOutOfStepVariant()
+        {
+            using (FormMainFrame main = StartTests.Start())
+            {
+                SettingFileTests.NewFile("45", "03.01.00", 1, 1);
+                CDataSet.DataSet.SetpointsSet["21"]["OUTOFSTEPENA"].Value = 1;
+                CDataSet.DataSet.SetpointsSet["21"]["TRMHORESET"].Value = 0;
+                using (M3430.FormAllSettings form = new M3430.FormAllSettings())
+                {
+                    form.Show();
+                    Assert.Contains("<TD>TRIP MHO RESET:</TD><TD>Disable</TD>", Field<Utility.CAllSetpointsHtmlDoc>(form, "doc").GetDocumentString());
+                }
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+            }
+        }
+
+        [Fact]
         public void IOMapTogglesAndSavesAnOutput()
         {
             using (FormMainFrame main = ImportDat("M-3430", 115))
