@@ -94,6 +94,26 @@ namespace Relays.Tests
         }
 
         [Fact]
+        public void AllSetpointsOfAnAEFileHoldEveryFunction()
+        {
+            using (FormMainFrame main = StartTests.Start())
+            {
+                SettingFileTests.NewFile("150", "08.03.00", 1, 1);
+                using (M3425AE.FormAllSettings form = new M3425AE.FormAllSettings())
+                {
+                    form.Show();
+                    string html = Field<Utility.CAllSetpointsHtmlDoc>(form, "doc").GetDocumentString();
+                    CCollectionBase list = Field<CCollectionBase>(form, "m_List");
+                    CFunctions functions = CDataSet.DataSet.Device.Functions;
+                    Assert.All(Enumerable.Range(0, list.Count).Select(list.GetKey).Concat(Enumerable.Range(0, functions.Count).Select(i => functions[i].Name)),
+                        id => Assert.Contains("<!--/" + id + "-->", html));
+                    Assert.Contains("<TR><TD>Phase Angle Window:</TD><TD>10 Degree</TD></TR>", html);
+                }
+                CDeviceContext.DeviceContext.SwitchContextToMain();
+            }
+        }
+
+        [Fact]
         public void AllSetpointsPrintTheTripMhoResetOptionOfTheOutOfStepVariant()
         {
             using (FormMainFrame main = StartTests.Start())
