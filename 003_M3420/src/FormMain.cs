@@ -14,7 +14,7 @@ namespace M3420
         {
             base.Initialize();
             CDataSet.DataSet.SetpointsSet = CDataSet.DataSet.Device.CreateSetpointsSetFromString(
-                M3425AE.Resources.Resource.SetpointsSet.Replace("<SETPOINTS ID=\"150\"", "<SETPOINTS ID=\"" + DeviceID + "\""));
+                M3425AE.Resources.Resource.SetpointsSetOf(DeviceID));
             CDataSet.DataSet.Functors.Add("FUNCTIONS", new Functor(ShowFunctionDiaglog));
         }
 

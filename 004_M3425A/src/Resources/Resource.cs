@@ -9,7 +9,7 @@ namespace M3425A.Resources
 
         internal static string SetpointsSet
         {
-            get { return M3425AE.Resources.Resource.SetpointsSet.Replace("<SETPOINTS ID=\"150\"", "<SETPOINTS ID=\"" + DeviceID + "\""); }
+            get { return M3425AE.Resources.Resource.SetpointsSetOf(DeviceID); }
         }
     }
 }

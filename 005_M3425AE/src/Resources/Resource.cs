@@ -24,6 +24,14 @@ namespace M3425AE.Resources
             get { return ResourceManager.GetString("SetpointsSet"); }
         }
 
+        /// <summary>
+        /// The setpoint database under the device ID of a model that shares it.
+        /// </summary>
+        internal static string SetpointsSetOf(string deviceID)
+        {
+            return SetpointsSet.Replace("<SETPOINTS ID=\"150\"", "<SETPOINTS ID=\"" + deviceID + "\"");
+        }
+
         internal static string SystemConfig
         {
             get { return ResourceManager.GetString("SystemConfig"); }
