@@ -78,16 +78,24 @@ namespace Relays.Tests
             }
         }
     
+        // Shows the all-setpoints window and checks that its document holds a block for every
+        // entry of the window's list.
+        static string AllSetpoints(M3430.FormAllSettings form)
+        {
+            form.Show();
+            string html = Field<Utility.CAllSetpointsHtmlDoc>(form, "doc").GetDocumentString();
+            CCollectionBase list = Field<CCollectionBase>(form, "m_List");
+            Assert.All(Enumerable.Range(0, list.Count).Select(list.GetKey), id => Assert.Contains("<!--/" + id + "-->", html));
+            return html;
+        }
+
         [Fact]
         public void AllSetpointsDocumentHoldsEveryFunctionsValues()
         {
             using (FormMainFrame main = ImportDat("M-3430", 115))
             using (M3430.FormAllSettings form = new M3430.FormAllSettings())
             {
-                form.Show();
-                string html = Field<Utility.CAllSetpointsHtmlDoc>(form, "doc").GetDocumentString();
-                CCollectionBase list = Field<CCollectionBase>(form, "m_List");
-                Assert.All(Enumerable.Range(0, list.Count).Select(list.GetKey), id => Assert.Contains("<!--/" + id + "-->", html));
+                string html = AllSetpoints(form);
                 Assert.Contains("<TD>Pickup:</TD><TD>150 %</TD></TR>" + Environment.NewLine + "<TR><TD>Time Delay:</TD><TD>600 Cycles (12.00 s)", html);
                 CDeviceContext.DeviceContext.SwitchContextToMain();
             }
@@ -101,12 +109,9 @@ namespace Relays.Tests
                 SettingFileTests.NewFile("150", "08.03.00", 1, 1);
                 using (M3425AE.FormAllSettings form = new M3425AE.FormAllSettings())
                 {
-                    form.Show();
-                    string html = Field<Utility.CAllSetpointsHtmlDoc>(form, "doc").GetDocumentString();
-                    CCollectionBase list = Field<CCollectionBase>(form, "m_List");
+                    string html = AllSetpoints(form);
                     CFunctions functions = CDataSet.DataSet.Device.Functions;
-                    Assert.All(Enumerable.Range(0, list.Count).Select(list.GetKey).Concat(Enumerable.Range(0, functions.Count).Select(i => functions[i].Name)),
-                        id => Assert.Contains("<!--/" + id + "-->", html));
+                    Assert.All(Enumerable.Range(0, functions.Count), i => Assert.Contains("<!--/" + functions[i].Name + "-->", html));
                     Assert.Contains("<TR><TD>Phase Angle Window:</TD><TD>10 Degree</TD></TR>", html);
                 }
                 CDeviceContext.DeviceContext.SwitchContextToMain();
@@ -123,8 +128,7 @@ namespace Relays.Tests
                 CDataSet.DataSet.SetpointsSet["21"]["TRMHORESET"].Value = 0;
                 using (M3430.FormAllSettings form = new M3430.FormAllSettings())
                 {
-                    form.Show();
-                    Assert.Contains("<TD>TRIP MHO RESET:</TD><TD>Disable</TD>", Field<Utility.CAllSetpointsHtmlDoc>(form, "doc").GetDocumentString());
+                    Assert.Contains("<TD>TRIP MHO RESET:</TD><TD>Disable</TD>", AllSetpoints(form));
                 }
                 CDeviceContext.DeviceContext.SwitchContextToMain();
             }
