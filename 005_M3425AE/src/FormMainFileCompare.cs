@@ -182,6 +182,7 @@ namespace M3425AE
 
             // Generate Device, Setting and Datatypes 
             CDataSet.DataSet.Device = new CDevice();
+            CIOExt.EnableExtendedIO = dispdevice1.Contains("150");
             // Sets bits 0 to 61, so the purchased-function filter passed to GenerateFunctions
             // admits every function bit in that range.
             ContextStaticVaris.PurchasedFunctions = 0x3FFFFFFFFFFFFFFF;

@@ -355,9 +355,8 @@ namespace M3425AE
                 if (ReadComtradeFile(sender, m_FileName))
                 {
                     protocol.WriteData(histcfg.Register, 1);
-                    // The whole path is upper-cased before the extension is swapped. Windows paths
-                    // ignore case, so the .DAT file lands beside the .cfg.
-                    ReadComtradeFile(sender, m_FileName.ToUpper().Replace(".CFG", ".DAT"));
+                    // Only the extension is swapped, so the .DAT file lands beside the .cfg.
+                    ReadComtradeFile(sender, Path.ChangeExtension(m_FileName, ".DAT"));
                 }
                 protocol.EnableException = false;
                 return true;

@@ -100,8 +100,8 @@ namespace Relays.Tests
                 foreach (bool beco in new[] { false, true })
                 {
                     CRelayStandIn relay = beco ? Connect("006_M3430", 31, "03.01.00", "BECO") : Connect("005_M3425AE", 150, "08.03.00");
-                    // Relative and upper case: the program upper-cases the whole path to name the .DAT.
-                    string file = "RECORDTEST.CFG";
+                    // In a lower-case folder: the .DAT file goes beside the .cfg.
+                    string file = Path.Combine(Path.GetTempPath(), "record.cfg");
                     try
                     {
                         MessageBoxes.Answer(DialogResult.Yes, M3430.FormOscSetup.OSCTrigger);
@@ -118,12 +118,12 @@ namespace Relays.Tests
                         else
                         {
                             string[] cfg = File.ReadAllLines(file);
-                            string[] dat = File.ReadAllLines("RECORDTEST.DAT");
+                            string[] dat = File.ReadAllLines(Path.ChangeExtension(file, ".DAT"));
                             Assert.Equal("3,3A,0D", cfg[1]);
                             Assert.Equal("960,32", cfg[7]);
                             Assert.Equal(32, dat.Length);
                             Assert.Equal(5, dat[31].Split(',').Length);
-                            File.Delete("RECORDTEST.DAT");
+                            File.Delete(Path.ChangeExtension(file, ".DAT"));
                         }
                         MessageBoxes.Answer(DialogResult.Yes, M3430.FormOscSetup.OSCClear);
                         Assert.Equal(0, relay.GetRegister(relay.Register("METER", "STATUS")) & 4);

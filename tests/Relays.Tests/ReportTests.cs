@@ -170,6 +170,9 @@ namespace Relays.Tests
                 CDataSet.DataSet.SetpointsSet["SYSTEM"]["NI"].Value = 500;
                 Assert.True(new Utility.CSaveSetpointsFile().Save(files[0]));
                 CDeviceContext.DeviceContext.SwitchContextToMain();
+                // As right after the start: no device window has built the I/O bit masks yet.
+                foreach (string mask in new[] { "m_InputsBitMask", "m_OutputsBitMask" })
+                    typeof(CIOAssign).GetField(mask, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 int next = 0;
                 using (Timer timer = new Timer { Interval = 100 })
                 using (M3425AE.FormMainFileCompare form = new M3425AE.FormMainFileCompare(0))
@@ -185,7 +188,7 @@ namespace Relays.Tests
                         }
                     };
                     timer.Start();
-                    MessageBoxes.Answer(DialogResult.OK, () => form.Show());
+                    Assert.Empty(MessageBoxes.Answer(DialogResult.OK, () => form.Show()));
                     string html = Field<Utility.CFileDifference>(form, "doc").GetDocumentString();
                     Assert.Equal(new[] { "Nominal Current:</TD><TD>5.00</TD><TD>4.00", "Pickup:</TD><TD>160</TD><TD>150" },
                         System.Text.RegularExpressions.Regex.Matches(html, "<TR class='DIFF'><TD>(.*)</TD></TR>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
