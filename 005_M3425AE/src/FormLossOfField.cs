@@ -284,13 +284,13 @@ namespace M3425AE
                         int num = int.Parse(strArray[1]);
                         int num2 = int.Parse(strArray[2]);
                         int num3 = int.Parse(strArray[3]);
-                        // Offset is (-a + c + b) / 200 and R is (a + c + b) / 200, so the centre Y
-                        // (Offset - R) is -a / 100 and does not depend on b or c. For example,
-                        // a=1000, b=500, c=300 gives Offset -1.0, R 9.0 and centre Y -10.0.
+                        // Offset is (-a + c + b) / 200, the centre Y, and R is (a + c + b) / 200,
+                        // so the circle spans from -a / 100 to (b + c) / 100. For example, a=1000,
+                        // b=500, c=300 gives centre Y -1.0 and R 9.0: from -10.0 to 8.0.
                         this.m_ZoneSSSL.Offset = ((-num + num3) + num2) / 200f;
                         this.m_ZoneSSSL.R = ((num + num3) + num2) / 200f;
                         this.m_ZoneSSSL.Origin.X = 0f;
-                        this.m_ZoneSSSL.Origin.Y = this.m_ZoneSSSL.Offset - this.m_ZoneSSSL.R;
+                        this.m_ZoneSSSL.Origin.Y = this.m_ZoneSSSL.Offset;
                     }
                 }
             }

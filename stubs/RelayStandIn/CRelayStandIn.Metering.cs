@@ -29,7 +29,7 @@ namespace RelayStandIn
         private DateTime m_LastMetering = DateTime.Now;
         private double m_NominalVolts = 120;
 
-        /// <summary>Reads the METER scales (SCA, by register) and takes the nominal voltage from VPHA's V.</summary>
+        /// <summary>Reads the METER and SYSTEM scales (SCA, by register) and takes the nominal voltage from VPHA's V.</summary>
         private void InitMetering(string path)
         {
             if (path == null)
@@ -38,9 +38,9 @@ namespace RelayStandIn
             }
             XmlDocument document = new XmlDocument();
             document.Load(path);
-            foreach (XmlElement sp in document.SelectNodes("/*/SPs[@ID='METER']/SP"))
+            foreach (XmlElement sp in document.SelectNodes("/*/SPs[@ID='METER' or @ID='SYSTEM']/SP"))
             {
-                int register = Register("METER", sp.Attributes[0].Value);
+                int register = Register(((XmlElement)sp.ParentNode).GetAttribute("ID"), sp.Attributes[0].Value);
                 if (register >= 0 && sp.Attributes.Count > 5 && int.TryParse(sp.Attributes[5].Value, out int scale))
                 {
                     m_Scales[register] = scale;
@@ -56,6 +56,13 @@ namespace RelayStandIn
         private int Scale(int register)
         {
             return m_Scales.TryGetValue(register, out int scale) ? scale : 1;
+        }
+
+        /// <summary>The SYSTEM setting as the program reads it (value / scale).</summary>
+        private double Setting(string id)
+        {
+            int register = Register("SYSTEM", id);
+            return m_Registers[register] / (double)Scale(register);
         }
 
         private void Meter(string id, int offset, double value)
@@ -117,7 +124,8 @@ namespace RelayStandIn
             Meter("IaADIFF", 0, 0.02 * i); Meter("IbBDIFF", 0, 0.02 * i); Meter("IcCDIFF", 0, 0.02 * i);
             Meter("FREQSTAT", 0, f);
             Meter("VHz", 0, 100 * (v / vn) / (f / fn));
-            double p = v / vn * i / inom;
+            // Per unit of the NV and NI settings, the base the program's primary power reads.
+            double p = v / Setting("NV") * i / Setting("NI");
             Meter32("POWERST", 0, p * Math.Cos(phiRad));
             Meter32("POWERST", 2, p * Math.Sin(phiRad));
             Meter("PF", 0, Math.Cos(phiRad));

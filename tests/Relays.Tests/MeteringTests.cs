@@ -74,7 +74,7 @@ namespace Relays.Tests
         }
 
         [Fact]
-        public void SecondaryMeteringShowsTheRelaysValuesAsTheyChange()
+        public void SecondaryAndPrimaryMeteringShowTheRelaysValues()
         {
             Monitor("006_M3430", 31, "03.01.00", "METERING", (relay, window) =>
             {
@@ -85,6 +85,20 @@ namespace Relays.Tests
                 string first = freq.Text;
                 Assert.True(Wait(() => freq.Text != first));
                 Assert.InRange(double.Parse(freq.Text), 59.95, 60.05);
+            });
+            Monitor("005_M3425AE", 150, "08.03.00", "PRIMARY", (relay, window) =>
+            {
+                Func<string, double> shown = name =>
+                {
+                    string[] text = Field<MeteringBox>(window, "metering_" + name).Text.Split(' ');
+                    return double.Parse(text[0]) * (text.Length > 1 && text[1] == "K" ? 1000 : 1);
+                };
+                Assert.True(Wait(() => Field<MeteringBox>(window, "metering_PowerFactor").Text != "" && shown("RealPower") > 0 && shown("VX_3rd") > 0));
+                // VT and CT ratios 1: a wye set's power is three times the phase values shown.
+                double power = 3 * shown("VA") * shown("IA") * shown("PowerFactor");
+                Assert.InRange(shown("RealPower"), 0.97 * power, 1.03 * power);
+                CSetpoint third = CDataSet.DataSet.SetpointsSet["METER"]["3HARMV"];
+                Assert.InRange(shown("VX_3rd"), relay.GetRegister(third.Register) / (double)third.Scale - 0.03, relay.GetRegister(third.Register) / (double)third.Scale + 0.03);
             });
         }
 
@@ -121,6 +135,24 @@ namespace Relays.Tests
                     chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, chart.Size));
                     // The three balanced loops share the point; CA's trace is drawn last.
                     Assert.Equal(Field<MeteringBox>(window, "metering_RCA").ForeColor.ToArgb(), bitmap.GetPixel(chart.LogicToX(z.X), chart.LogicToY(z.Y)).ToArgb());
+                }
+            });
+            Monitor("005_M3425AE", 150, "08.03.00", "LOSSFIELD", (relay, window) =>
+            {
+                // Setup SSSL with Xd 200, Xt 50, Xs 80: the circle spans from -Xd to Xt + Xs.
+                CDataSet.DataSet.SystemSettings.CreateSetting("M3425AE").Add("SSSL", "1,20000,5000,8000");
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += delegate { foreach (Form f in Application.OpenForms.OfType<FormSetupSSSL>().ToArray()) f.DialogResult = DialogResult.OK; };
+                    timer.Start();
+                    Field<ToolStripButton>(window, "tool_SSSL").PerformClick();
+                }
+                Utility.ChartControl chart = Field<Utility.ChartControl>(window, "chart");
+                using (Bitmap bitmap = new Bitmap(chart.Width, chart.Height))
+                {
+                    chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, chart.Size));
+                    foreach (float y in new[] { -200f, 130f })
+                        Assert.Contains(new[] { -1, 0, 1 }, d => bitmap.GetPixel(chart.LogicToX(0), chart.LogicToY(y) + d).ToArgb() == Color.DarkViolet.ToArgb());
                 }
             });
         }

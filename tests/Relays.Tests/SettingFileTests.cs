@@ -160,6 +160,8 @@ namespace Relays.Tests
                     Assert.True(loaded, model[0]);
                     Assert.Equal(tag, CDeviceControl.DeviceControl.FirmwareVersionContextTag);
                     Assert.Equal(value, CDataSet.DataSet.SetpointsSet["59"][id].Value);
+                    // The status bar and About show the model's own D-number.
+                    Assert.Equal(CDeviceControl.DeviceControl.GetDNumber(model[0]), CDataSet.DataSet.SetpointsSet.Settings["SYSTEM"]["DNUMBER"]);
                     CDeviceContext.DeviceContext.SwitchContextToMain();
                 }
             }

@@ -25,11 +25,13 @@ namespace M3425AE.Resources
         }
 
         /// <summary>
-        /// The setpoint database under the device ID of a model that shares it.
+        /// The setpoint database under the device ID and the catalog's D-number of a model that
+        /// shares it.
         /// </summary>
         internal static string SetpointsSetOf(string deviceID)
         {
-            return SetpointsSet.Replace("<SETPOINTS ID=\"150\"", "<SETPOINTS ID=\"" + deviceID + "\"");
+            return SetpointsSet.Replace("<SETPOINTS ID=\"150\"", "<SETPOINTS ID=\"" + deviceID + "\"")
+                .Replace("<STR ID=\"DNUMBER\" V=\"D-0150V\"", "<STR ID=\"DNUMBER\" V=\"" + DeviceDataSet.CDeviceControl.DeviceControl.GetDNumber(deviceID) + "\"");
         }
 
         internal static string SystemConfig
