@@ -98,7 +98,8 @@ namespace Relays.Tests
                 double power = 3 * shown("VA") * shown("IA") * shown("PowerFactor");
                 Assert.InRange(shown("RealPower"), 0.97 * power, 1.03 * power);
                 CSetpoint third = CDataSet.DataSet.SetpointsSet["METER"]["3HARMV"];
-                Assert.InRange(shown("VX_3rd"), relay.GetRegister(third.Register) / (double)third.Scale - 0.03, relay.GetRegister(third.Register) / (double)third.Scale + 0.03);
+                double harmonic = relay.GetRegister(third.Register) / (double)third.Scale;
+                Assert.InRange(shown("VX_3rd"), harmonic - 0.03, harmonic + 0.03);
             });
         }
 
