@@ -473,9 +473,9 @@ namespace DeviceDataSet
 					{
 						InputSettings(item.ChildNodes, spsSet.Settings);
 					}
-					else if (OnParseObjectsFromNode != null)
+					else if (OnParseObjectsFromNode != null && !OnParseObjectsFromNode(item))
 					{
-						return OnParseObjectsFromNode(item);
+						return false;
 					}
 				}
 			}
@@ -907,7 +907,8 @@ namespace DeviceDataSet
 					default:
 						if (OnParseObjectsFromNode != null)
 						{
-							return OnParseObjectsFromNode(item);
+							if (!OnParseObjectsFromNode(item)) return false;
+							break;
 						}
 						return false;
 				}
