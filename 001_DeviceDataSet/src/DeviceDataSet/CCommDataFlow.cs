@@ -255,12 +255,19 @@ namespace DeviceDataSet
             {
                 Lock = true;
             }
-            Busy = true;
-            bool bResult = Protocol.ReadData(register, data, data.Length);
-            Busy = false;
-            if (!bLocked)
+            bool bResult;
+            try
             {
-                Lock = false;
+                Busy = true;
+                bResult = Protocol.ReadData(register, data, data.Length);
+            }
+            finally
+            {
+                Busy = false;
+                if (!bLocked)
+                {
+                    Lock = false;
+                }
             }
             return bResult;
         }
@@ -278,14 +285,21 @@ namespace DeviceDataSet
             {
                 Lock = true;
             }
-            Busy = true;
-            // Unlike LoadData(CSetpoint), the raw result is handed back as is, so the caller must
-            // judge it.
-            int nResult = Protocol.ReadData(register);
-            Busy = false;
-            if (!bLocked)
+            int nResult;
+            try
             {
-                Lock = false;
+                Busy = true;
+                // Unlike LoadData(CSetpoint), the raw result is handed back as is, so the caller must
+                // judge it.
+                nResult = Protocol.ReadData(register);
+            }
+            finally
+            {
+                Busy = false;
+                if (!bLocked)
+                {
+                    Lock = false;
+                }
             }
             return nResult;
         }
@@ -303,18 +317,25 @@ namespace DeviceDataSet
             {
                 Lock = true;
             }
-            Busy = true;
-            int nResult = Protocol.ReadData(setpoint.Register);
-            // A negative result marks a failed read. The setpoint keeps its previous value and
-            // false is returned.
-            if (nResult >= 0)
+            int nResult;
+            try
             {
-                setpoint.LoadFromDevice(nResult);
+                Busy = true;
+                nResult = Protocol.ReadData(setpoint.Register);
+                // A negative result marks a failed read. The setpoint keeps its previous value and
+                // false is returned.
+                if (nResult >= 0)
+                {
+                    setpoint.LoadFromDevice(nResult);
+                }
             }
-            Busy = false;
-            if (!bLocked)
+            finally
             {
-                Lock = false;
+                Busy = false;
+                if (!bLocked)
+                {
+                    Lock = false;
+                }
             }
             return nResult >= 0;
         }
@@ -335,13 +356,20 @@ namespace DeviceDataSet
             {
                 Lock = true;
             }
-            Busy = true;
-            // start + length must fit inside data; nothing here checks it.
-            bool bResult = Protocol.ReadData(register, data, start, length);
-            Busy = false;
-            if (!bLocked)
+            bool bResult;
+            try
             {
-                Lock = false;
+                Busy = true;
+                // start + length must fit inside data; nothing here checks it.
+                bResult = Protocol.ReadData(register, data, start, length);
+            }
+            finally
+            {
+                Busy = false;
+                if (!bLocked)
+                {
+                    Lock = false;
+                }
             }
             return bResult;
         }
@@ -359,11 +387,18 @@ namespace DeviceDataSet
             {
                 Lock = true;
             }
-            bool bResult = Protocol.WriteData(register, data, data.Length);
-            Busy = false;
-            if (!bLocked)
+            bool bResult;
+            try
             {
-                Lock = false;
+                bResult = Protocol.WriteData(register, data, data.Length);
+            }
+            finally
+            {
+                Busy = false;
+                if (!bLocked)
+                {
+                    Lock = false;
+                }
             }
             return bResult;
         }
@@ -381,12 +416,19 @@ namespace DeviceDataSet
             {
                 Lock = true;
             }
-            Busy = true;
-            bool bResult = Protocol.WriteData(register, data);
-            Busy = false;
-            if (!bLocked)
+            bool bResult;
+            try
             {
-                Lock = false;
+                Busy = true;
+                bResult = Protocol.WriteData(register, data);
+            }
+            finally
+            {
+                Busy = false;
+                if (!bLocked)
+                {
+                    Lock = false;
+                }
             }
             return bResult;
         }
@@ -409,23 +451,29 @@ namespace DeviceDataSet
             {
                 Lock = true;
             }
-            Busy = true;
             bool bResult = true;
-            // An unchanged setpoint is skipped and still counts as success, unless ForceWrite is
-            // set.
-            if (setpoint.IsChanged || m_ForceWrite)
+            try
             {
-                bResult = Protocol.WriteData(setpoint.Register, setpoint.Value);
-                if (bResult)
+                Busy = true;
+                // An unchanged setpoint is skipped and still counts as success, unless ForceWrite is
+                // set.
+                if (setpoint.IsChanged || m_ForceWrite)
                 {
-                    // StoreValue only runs after the device has accepted the write.
-                    setpoint.StoreValue();
+                    bResult = Protocol.WriteData(setpoint.Register, setpoint.Value);
+                    if (bResult)
+                    {
+                        // StoreValue only runs after the device has accepted the write.
+                        setpoint.StoreValue();
+                    }
                 }
             }
-            Busy = false;
-            if (!bLocked)
+            finally
             {
-                Lock = false;
+                Busy = false;
+                if (!bLocked)
+                {
+                    Lock = false;
+                }
             }
             return bResult;
         }
@@ -486,6 +534,11 @@ namespace DeviceDataSet
                     if (!setpoint.CanRead)
                     {
                         bSkip = true;
+                        if (nBlockCount == 0)
+                        {
+                            nBlockBegin = i + 1;
+                            bBlock = false;
+                        }
                         // If we reach the last setpoint
                         // and we are still in the block-reading
                         // stage, trigger the block read
