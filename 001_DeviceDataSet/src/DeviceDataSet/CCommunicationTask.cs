@@ -247,7 +247,7 @@ namespace DeviceDataSet
                 taskItem.m_Register = register;
                 // A buffer of the same length is reused, so a callback still holding it sees the
                 // new data.
-                if (taskItem.m_DataBuffer.Length != count)
+                if (taskItem.m_DataBuffer == null || taskItem.m_DataBuffer.Length != count)
                 {
                     taskItem.m_DataBuffer = new int[count];
                 }
@@ -364,6 +364,10 @@ namespace DeviceDataSet
                 // It is allright to update the register and count
                 // without check if the callback is changged.
                 taskItem.m_Register = register;
+                if (taskItem.m_DataBuffer == null || taskItem.m_DataBuffer.Length == 0)
+                {
+                    taskItem.m_DataBuffer = new int[1];
+                }
             }
             else
             {
