@@ -86,16 +86,16 @@ namespace DeviceDataSet
                }
                CDataSet.DataSet.DataFlow = dataFlow;
 
+               CStringCollection deviceSubsection = CDataSet.DataSet.SetpointsSet.Settings["SYSTEM"];
+               // The SYSTEM subsection is created only if absent, before the D-number override
+               // below indexes it directly.
+               if(deviceSubsection == null) deviceSubsection = CDataSet.DataSet.SetpointsSet.Settings.Add("SYSTEM", new CStringCollection());
+
 //					Override the device firmware info
 					if(deviceID == "47")
-						CDataSet.DataSet.SetpointsSet.Settings["SYSTEM"]["DNUMBER"] = "D-0085V";
+						deviceSubsection["DNUMBER"] = "D-0085V";
 					else if(deviceID == "45")
-						CDataSet.DataSet.SetpointsSet.Settings["SYSTEM"]["DNUMBER"] = "D-0074V";
-
-               CStringCollection deviceSubsection = CDataSet.DataSet.SetpointsSet.Settings["SYSTEM"];
-               // The SYSTEM subsection is created only if absent; the D-number override above
-               // indexes it directly and so runs before this check.
-               if(deviceSubsection == null) deviceSubsection = CDataSet.DataSet.SetpointsSet.Settings.Add("SYSTEM", new CStringCollection());
+						deviceSubsection["DNUMBER"] = "D-0074V";
                deviceSubsection.Add("FIRMWARE", currentFirmwareVerion);
                deviceSubsection.Add("SOFTWARE", DeviceControl.GetSoftwareVersion());
                // The context switch happens only after Initialize succeeds; any exception anywhere
