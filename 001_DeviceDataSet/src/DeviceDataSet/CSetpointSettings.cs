@@ -59,7 +59,7 @@ namespace DeviceDataSet
         {
             // Example: sqValue 400 with Scale 0.5 gives 20 * 0.5 = 10. A negative sqValue gives
             // NaN.
-            return String.Format(FormatString, (float)Math.Sqrt(sqValue) * Scale);
+            return ((float)Math.Sqrt(sqValue) * Scale).ToString(FormatString);
         }
 
         /// <summary>
