@@ -746,10 +746,10 @@ namespace DeviceDataSet
         /// </summary>
         public static string Email_Subfolder
         {
-            // Unlike the other model checks this has no catch, so a null or short firmware version
-            // throws.
+            // A null or short firmware version gives the default folder, like an unknown model.
             get
             {
+                if (m_firmwareversion == null || m_firmwareversion.Length < 3) return "M-7679 Support Files";
                 String model = m_firmwareversion.Substring(0, 3);
                 if (model == "339") return "M-7651A Support Files";
                 if (model == "347") return "M-7679 Support Files";
