@@ -399,8 +399,8 @@ namespace DeviceDataSet
 
         /// <summary>
         /// Removes each "&lt;!--" through the next '&gt;', not through "--&gt;". A comment that
-        /// contains '&gt;' leaves its tail in the text. If no '&gt;' follows, Remove throws and the
-        /// text is returned as it stood at that point.
+        /// contains '&gt;' leaves its tail in the text. If no '&gt;' follows, the text is returned
+        /// as it stood at that point.
         /// </summary>
         private string RemoveCommentsFromXML(string xmlstring)
         {
@@ -411,6 +411,10 @@ namespace DeviceDataSet
                 {
                     startint = xmlstring.IndexOf("<!--");
                     endint = xmlstring.IndexOf(">", startint);
+                    if (endint < 0)
+                    {
+                        break;
+                    }
                     xmlstring = xmlstring.Remove(startint, ((endint - startint) + 1));
                 }
                 return xmlstring;
