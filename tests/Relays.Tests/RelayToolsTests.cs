@@ -169,6 +169,15 @@ namespace Relays.Tests
                     MessageBoxes.Answer(DialogResult.Yes, () => Assert.True(new M3425AE.CWriteFileToDevice().Upload(file)));
                     Assert.Equal(2, relay.Writes);
                     Assert.Equal(110, relay.GetRegister(relay.Register("SYSTEM", "NV")));
+                    // The relay's oscillograph setup differs from the file's and the user says No:
+                    // nothing is written and the link is free again.
+                    relay.SetRegister(relay.Register("OSCSETUP", "PART"), 8);
+                    relay.Writes = 0;
+                    Assert.Contains("OSC settings in the .ips file and relay do not match,\nDo you wish to proceed?. "
+                        + "\nIf you click Yes the relay will erase all stored OSC records.\nIf you click No the file write process will be stopped.",
+                        MessageBoxes.Answer(DialogResult.No, () => Assert.False(new M3425AE.CWriteFileToDevice().Upload(file))));
+                    Assert.Equal(0, relay.Writes);
+                    Assert.False(CDataSet.DataSet.DataFlow.Lock);
                     Disconnect();
                 }
                 using (CRelayStandIn relay = new CRelayStandIn(0, Database(31), 31, "03.01.00"))

@@ -187,10 +187,6 @@ namespace Utility
                 Application.DoEvents();
                 if (CArchive.LoadSetpointsSet(m_FileSetpointsSet, openDlg.FileName))
                 {
-                    // Throws if the file has no SYSTEM/FIRMWARE entry, so a file missing it cannot
-                    // be opened through the dialog.
-                    string[] fileVersion = m_FileSetpointsSet.Settings["SYSTEM"]["FIRMWARE"].Split('.');
-
                     if (m_SetpointsSet.ID != m_FileSetpointsSet.ID)
                     {
                         CMessages.ShowErrorMessage("  The file is not a "
@@ -310,17 +306,9 @@ namespace Utility
             bool oldIgnoreError = m_CommDataFlow.IgnoreReadDataError;
             m_CommDataFlow.IgnoreReadDataError = true;
 
-            // First dialog run: reads the device and writes the file. If the user declined an
-            // OSC/SOE mismatch, the flags stay set and this returns true early. That early return
-            // leaves Lock on, read errors ignored and disabled setpoints unwritable.
-            dlgWorker.ShowDialog();
-            if (diffSOE || diffOSC)
-            {
-                return true;
-            }
+            // Single dialog run: reads the device and writes the file. If the user declined an
+            // OSC/SOE mismatch, the flags stay set and this returns true after restoring state.
             m_WriteErrorSetpoints = new CSetpoints();
-
-            // Runs the same worker a second time, and its result alone decides the return value.
             bool ret = (dlgWorker.ShowDialog() == DialogResult.OK);
 
             for (int index = 0; index < m_DisabledSetpointList.Count; index++)
@@ -332,6 +320,11 @@ namespace Utility
             }
             m_CommDataFlow.IgnoreReadDataError = oldIgnoreError;
             m_CommDataFlow.Lock = false;
+
+            if (diffSOE || diffOSC)
+            {
+                return true;
+            }
 
             ShowWriteErrorSetpoints();
 
@@ -425,11 +418,15 @@ namespace Utility
                 m_CommDataFlow.Lock = true;
                 LoadSetpoitsValueFromFile();
 
-                // Every function listed for download must exist in the set. Unlike the read loop,
-                // this loop does not check for null.
+                // Like the read loop, functions listed for download but absent from the set are
+                // skipped.
                 for (int funIndex = 0; funIndex < count; funIndex++)
                 {
                     CSetpoints setpoints = m_SetpointsSet[functions[funIndex]];
+                    if (setpoints == null)
+                    {
+                        continue;
+                    }
                     if (setpoints.ID == "OSCSETUP")
                     {
                         int sIndex1 = 0;
@@ -502,8 +499,8 @@ namespace Utility
                     SRId = CDeviceControl.DeviceControl.SetpointsSet[CDeviceControl.DeviceControl.DomainName]["ID"].Value.ToString();
                 }
                 // For ID "150" with Ethernet board type 4, the SOE mismatch is cleared and
-                // SERSETUP is removed from the upload list. The rebuilt list adds no comma after
-                // the element at index Length-2, which assumes the last element is dropped.
+                // SERSETUP is removed from the upload list. The rebuilt list places a comma
+                // between each pair of kept elements.
                 if (SRId == "150" && CDataSet.DataSet.DataFlow.LoadData(CDataSet.DataSet.SetpointsSet["INIT"]["ETHBOARDTYPE"], 1) == true
                     && CDataSet.DataSet.SetpointsSet["INIT"]["ETHBOARDTYPE"].Value == 4)
                 {
@@ -513,7 +510,7 @@ namespace Utility
                     for (int funIdx = 0; funIdx < functionsU.Length; funIdx++)
                     {
                         if (functionsU[funIdx] != "SERSETUP")
-                            m_FunctionsForUpload += functionsU[funIdx] + ((funIdx != functionsU.Length-2) ? "," : "");
+                            m_FunctionsForUpload += ((m_FunctionsForUpload != "") ? "," : "") + functionsU[funIdx];
                     }
                 }
 
