@@ -129,6 +129,7 @@ namespace Main
                     CLocalDataFlow localData = new CLocalDataFlow();
                     localData.LocalFileName = fileName;
                     localData.LocalFileMode = "XML";
+                    var previousDataFlow = CDataSet.DataSet.DataFlow;
                     CDataSet.DataSet.DataFlow = localData;
                     
                     if (CDeviceControl.DeviceControl.SwitchDeviceContext(localData, deviceID, newFirmwareVersion, newFirmwareVersion, setpointSet)) {
@@ -138,6 +139,7 @@ namespace Main
                         return true;
                     } else {
                         localData.Close();
+                        CDataSet.DataSet.DataFlow = previousDataFlow;
                     }
                  } catch { }
             }
@@ -159,6 +161,7 @@ namespace Main
 		            
 	                CLocalDataFlow localData = new CLocalDataFlow();
 	                localData.LocalFileName = fileName;
+	                var previousDataFlow = CDataSet.DataSet.DataFlow;
 	                CDataSet.DataSet.DataFlow = localData;
   	                localData.LocalFileMode = "DAT";
 	                
@@ -170,6 +173,7 @@ namespace Main
 	                    return true;
 	                } else {
 	                    localData.Close();
+	                    CDataSet.DataSet.DataFlow = previousDataFlow;
 	                }
 	             } catch { }
             }
