@@ -61,14 +61,14 @@ namespace M3420
             }
             catch
             {
+                return false;
 
             }
 
 
 
-            // Also reached after an exception from any step above, since the catch swallows it, so
-            // true does not prove initialization finished; only the three explicit checks return
-            // false.
+            // Reached only when every step above completed; a failed check or an exception from any
+            // step returns false.
             return true;
 
 
