@@ -44,6 +44,7 @@ namespace M3425AE
             m_RegisterAddress = EEPROMAddress;
             m_RegisterData = EEPROMAddress + 1;
             m_TotalSizeOfData = TotalBytes;
+            m_DataFlow = CDataSet.DataSet.DataFlow as CCommDataFlow;
         }
 
         public CCalibrationBase(CSetpoints calibrationSetpoints)
@@ -239,10 +240,12 @@ namespace M3425AE
                 m_Data = new CCollectionBase();
                 string
                     deviceId = CDataSet.DataSet.Device.DeviceID.ToString();
-                // A load failure only shows a message; OnBeforeRestore then runs on the empty
-                // collection and its catch lets the restore go on.
+                // A load failure shows a message and ends the restore.
                 if (!CArchive.LoadObjects(dlgOpenFile.FileName, m_Data, "CALIBRATION", ref deviceId))
+                {
                     CMessages.ShowErrorMessage("  Failed to load calibration data.   ");
+                    return false;
+                }
             }
 
             if (!OnBeforeRestore())
