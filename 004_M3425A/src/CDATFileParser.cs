@@ -88,9 +88,7 @@ namespace M3425A
                     bool ret = GetSetting(data, spsSet);
                     if (ret)
                     {
-                        // Replaces every "dat" in the full path, not only the extension, so a
-                        // folder name containing "dat" changes too.
-                        fd.LocalFileName = strFile.Replace("dat", "ips");
+                        fd.LocalFileName = Path.ChangeExtension(strFile, "ips");
                     }
                     return ret;
                 }

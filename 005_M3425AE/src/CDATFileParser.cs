@@ -41,7 +41,7 @@ namespace M3425AE
 
                 if (bOK)
                 {
-                    ((CLocalDataFlow)CDataSet.DataSet.DataFlow).LocalFileName = fileName.Replace("dat", "ips");
+                    ((CLocalDataFlow)CDataSet.DataSet.DataFlow).LocalFileName = Path.ChangeExtension(fileName, "ips");
                 }
 
                 listenedBytes.Close();

@@ -2073,10 +2073,10 @@ namespace M3425AE
             byte[] message = new byte[length];
 
             reader.Read(message, 0, length);
-            // After a successful parse, every "dat" in the data flow's file name becomes "ips". A
+            // After a successful parse, the data flow's file name takes the extension ".ips". A
             // failed parse leaves the name unchanged, and the set is returned either way.
             if (fileParser.GetSetting(message, spset)) {
-                ((CLocalDataFlow)CDataSet.DataSet.DataFlow).LocalFileName = fileName.Replace("dat", "ips");
+                ((CLocalDataFlow)CDataSet.DataSet.DataFlow).LocalFileName = Path.ChangeExtension(fileName, "ips");
             }
             reader.Close();
             fs.Close();

@@ -44,7 +44,7 @@ namespace Relays.Tests
         static FormMainFrame ImportDat(string type, int nv)
         {
             FormMainFrame main = StartTests.Start();
-            string file = Path.Combine(Path.GetTempPath(), "relay.dat");
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "data")).FullName, "relay.dat");
             File.WriteAllBytes(file, Dat(type, nv));
             bool opened = false;
             MessageBoxes.Answer(DialogResult.OK, () => opened = FormMainFrame.OpenFile(file));
@@ -70,7 +70,7 @@ namespace Relays.Tests
                 Assert.Equal(new[] { 50, 5 }, new[] { CDataSet.DataSet.Device.NominalFrequency, CDataSet.DataSet.Device.NominalCurrent });
                 Assert.Equal(new[] { 2, 1150, 400, 40 }, new[] { "VTCONFIG", "NV", "NI", "SEAL1" }.Select(id => set["SYSTEM"][id].Value));
                 Assert.Equal(new[] { 0x8003, 0x10, 150, 600 }, new[] { "DT1.E", "DT1.O", "DT1.PU", "DT1.DL" }.Select(id => set["24"][id].Value));
-                Assert.EndsWith("relay.ips", ((CLocalDataFlow)CDataSet.DataSet.DataFlow).LocalFileName);
+                Assert.Equal(Path.Combine(Path.GetTempPath(), "data", "relay.ips"), ((CLocalDataFlow)CDataSet.DataSet.DataFlow).LocalFileName);
                 byte[] d = Dat("M-3425", 1150);
                 d[520]++;
                 Assert.False(new M3425AE.CDATFileParser().GetSetting(d, set));
