@@ -134,6 +134,7 @@ namespace M3425AE
 
                 // Profiles are selected by index 0 to 3, so the loop relies on the relay having
                 // exactly four profiles.
+                bool bOK = true;
                 for (int i = 0; i < 4; i++)
                 {
                     string s = (i + 1).ToString();
@@ -148,12 +149,14 @@ namespace M3425AE
                     // DownloadSetpoints and the snapshot that follows.
                     if (!m_DataFlow.SaveData(profile.Register, i))
                     {
-                        return false;
+                        bOK = false;
+                        break;
                     }
 
                     if (!DownloadSetpoints(sender))
                     {
-                        return false;
+                        bOK = false;
+                        break;
                     }
 
                     m_Profiles.CreateProfileFromCurrentSetpointsSet("Profile " + s);
@@ -163,9 +166,9 @@ namespace M3425AE
                 // successful.
                 sender.Message = "Recovering ...";
 
-                // The original active profile is restored unless it was 3, which the loop already
-                // left selected as the last one read.
-                if (profile.Value != 3)
+                // The original active profile is restored unless it was 3 and the loop completed,
+                // which already left it selected as the last one read.
+                if (profile.Value != 3 || !bOK)
                 {
                     m_DataFlow.SaveData(profile.Register, profile.Value);
                 }
@@ -177,7 +180,7 @@ namespace M3425AE
                     m_DataFlow.SaveData(profileSwitch);
                 }
 
-                return true;
+                return bOK;
             }
             catch
             {

@@ -84,18 +84,17 @@ namespace Utility
                 }
                 profileSwitch.DeviceValue = 0;
             }
-            for (int i = 0; i < 4; i++)
+            bool ok = true;
+            for (int i = 0; i < 4 && ok; i++)
             {
                 sender.Message = "Uploading profile " + (i + 1) + " ...";
                 sender.Percentage = i * 25;
                 m_DataFlow.Protocol.SetOneTimeDelayForResponse(4000);
-                if (!m_DataFlow.SaveData(active.Register, i))
+                if (!m_DataFlow.SaveData(active.Register, i)
+                    || !m_Profiles.CopyProfileToCurrentSetpointsSet("Profile " + (i + 1)))
                 {
-                    return false;
-                }
-                if (!m_Profiles.CopyProfileToCurrentSetpointsSet("Profile " + (i + 1)))
-                {
-                    return false;
+                    ok = false;
+                    break;
                 }
                 // The copy marks the values as the device's, so every setpoint is written.
                 m_DataFlow.ForceWrite = true;
@@ -103,14 +102,14 @@ namespace Utility
                 {
                     if (set[key] != null && !m_DataFlow.SaveData(set[key]))
                     {
-                        m_DataFlow.ForceWrite = false;
-                        return false;
+                        ok = false;
+                        break;
                     }
                 }
                 m_DataFlow.ForceWrite = false;
             }
             sender.Message = "Recovering ...";
-            if (active.Value != 3)
+            if (active.Value != 3 || !ok)
             {
                 m_DataFlow.SaveData(active.Register, active.Value);
             }
@@ -118,7 +117,7 @@ namespace Utility
             {
                 m_DataFlow.SaveData(profileSwitch);
             }
-            return true;
+            return ok;
         }
     }
 }
