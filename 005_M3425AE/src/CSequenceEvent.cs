@@ -147,10 +147,14 @@ namespace M3425AE
                     return;
                 }
 
-                // The name is stored before saving, so it is set even if SaveObjects throws.
+                // The name is stored only after the save succeeds.
+                if (!CArchive.SaveObjects(saveFileDialog.FileName, m_Events, "SER", CDataSet.DataSet.Device.DeviceID.ToString()))
+                {
+                    CMessages.ShowErrorMessage(" Failed to save sequence of events records.    ");
+                    return;
+                }
+
                 LastDownloadFileName = saveFileDialog.FileName;
-                
-                CArchive.SaveObjects(saveFileDialog.FileName, m_Events, "SER", CDataSet.DataSet.Device.DeviceID.ToString());
 
                 FormSERView viewer = new FormSERView();
 
@@ -241,7 +245,7 @@ namespace M3425AE
                 // about 4 KB.
                 if (nCountOfBlock < 1 || nCountOfBlock > 2048)
                 {
-                    return false;
+                    throw new ArgumentOutOfRangeException("nCountOfBlock");
                 }
 
                 // Two bytes per register, plus three header bytes in front and one checksum byte
