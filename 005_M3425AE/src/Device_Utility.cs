@@ -39,9 +39,10 @@ namespace M3425AE
 			}
 			catch
 			{
+				return false;
 			}
-			// Exceptions from any earlier step are swallowed, so true comes back even when setup
-			// stopped partway; only the explicit checks and a failed load return false.
+			// Exceptions from any earlier step return false, as do the explicit checks
+			// and a failed load.
 			return true;
 		}
 		#endregion
