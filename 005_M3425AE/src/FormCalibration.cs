@@ -73,6 +73,7 @@ namespace M3425AE
 
         private void radios_Calibration_ControlChanged(Control control)
         {
+            m_F64SCalibration = false;
             switch (radios_Calibration.Value)
             {
                 case 0:
@@ -123,9 +124,10 @@ namespace M3425AE
                 m_F64FStep++;
 
                 // The counter is raised before this test, so clicks one to seven each send a
-                // command, and the eighth click closes the dialog with OK without sending one.
+                // command, and the eighth click sends the last one and closes the dialog with OK.
                 if (m_F64FStep >= 8)
                 {
+                    Calibrate(true);
                     Utility.CMessages.ShowInformationMessage("   The calibration was completed.    ", "Calibration");
                     DialogResult = DialogResult.OK;
                     return;
@@ -206,6 +208,8 @@ namespace M3425AE
             }
             catch
             {
+                m_CalibrationChannelMessage = "Failed to check the calibration status.    ";
+                return false;
             }
 
             return true;
@@ -250,6 +254,8 @@ namespace M3425AE
             }
             catch
             {
+                m_CalibrationChannelMessage = "Calibration failed: Cannot verify the calibraation data.    ";
+                return false;
             }
 
             return true;
