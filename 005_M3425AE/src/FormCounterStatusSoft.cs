@@ -89,6 +89,7 @@ namespace M3425AE
                         return;
                     }
                 }
+                m_CommDataFlow.Busy = false;
                 m_CommDataFlow.Lock = false;
 
                 list_OutputCounter.BeginUpdate();
@@ -278,6 +279,7 @@ namespace M3425AE
                             {
                                 CMessages.ShowErrorMessage("  Failed to clear the error codes.  ");
                                 m_CommDataFlow.Lock = false;
+                                list_ErrorCode.EndUpdate();
                                 // Rows cleared before a failure stay cleared on the device; later
                                 // rows are not sent.
                                 return;
@@ -295,6 +297,7 @@ namespace M3425AE
                         {
                             CMessages.ShowErrorMessage("  Failed to clear the error codes.  ");
                             m_CommDataFlow.Lock = false;
+                            list_ErrorCode.EndUpdate();
                             return;
                         }
                         list_ErrorCode.Items[ITEM_COUNT].Checked = false;
@@ -306,16 +309,19 @@ namespace M3425AE
                     // reset, not what was assumed.
                     if (!CDataSet.DataSet.DataFlow.LoadData(m_Setpoints))
                     {
+                        m_CommDataFlow.Lock = false;
                         return;
                     }
 
                     if (!CDataSet.DataSet.DataFlow.LoadData(m_SetpointsDNP))
                     {
+                        m_CommDataFlow.Lock = false;
                         return;
                     }
 
                     if (!CDataSet.DataSet.DataFlow.LoadData(m_SetpointSofReset))
                     {
+                        m_CommDataFlow.Lock = false;
                         return;
                     }
                     list_ErrorCode.BeginUpdate();
@@ -379,6 +385,7 @@ namespace M3425AE
                             {
                                 CMessages.ShowErrorMessage("  Failed to clear the error codes.  ");
                                 m_CommDataFlow.Lock = false;
+                                list_ErrorCode.EndUpdate();
                                 return;
                             }
                             list_ErrorCode.Items[i].Checked = false;
@@ -390,11 +397,13 @@ namespace M3425AE
 
                     if (!CDataSet.DataSet.DataFlow.LoadData(m_Setpoints))
                     {
+                        m_CommDataFlow.Lock = false;
                         return;
                     }
 
                     if (!CDataSet.DataSet.DataFlow.LoadData(m_SetpointSofReset))
                     {
+                        m_CommDataFlow.Lock = false;
                         return;
                     }
                     list_ErrorCode.BeginUpdate();
@@ -476,7 +485,7 @@ namespace M3425AE
                 m_CommDataFlow.Busy = true;
                 for (int i = 0; i < OutCounter.Length; i++)
                 {
-                    m_CommDataFlow.Protocol.WriteData(OutIndex.Register, i);
+                    m_CommDataFlow.Protocol.WriteData(OutIndex.Register, i + 1);
                     if (!m_CommDataFlow.Protocol.ReadData(OutCounterSetpoint.Register, OutCounter, i, 1))
                     {
                         m_CommDataFlow.CommErrorHandler.ShowReadErrorMessage();
@@ -558,6 +567,7 @@ namespace M3425AE
                         {
                             CMessages.ShowErrorMessage("  Failed to clear the system counters.  ");
                             m_CommDataFlow.Lock = false;
+                            list_Counter.EndUpdate();
                             return;
                         }
                         list_Counter.Items[i].Checked = false;
@@ -571,6 +581,7 @@ namespace M3425AE
                 // Only the STATUS group holds these counters, so only that group is reloaded.
                 if (!CDataSet.DataSet.DataFlow.LoadData(m_Setpoints))
                 {
+                    m_CommDataFlow.Lock = false;
                     return;
                 }
 
