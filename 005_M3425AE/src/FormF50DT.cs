@@ -51,18 +51,14 @@ namespace M3425AE
 		/// </summary>
 		protected override void OnInitialize()
 		{
-			// Any exception from loading or binding is caught here, so the form still opens, with
-			// whatever controls were bound before the failure.
-			try
-			{
-				// The 50DT group must be loaded before binding, because binding reads the
-				// setpoints from m_Setpoints.
-				LoadSetpoints("50DT");
-				// The id argument is not read by this override, so passing null rebinds every
-				// control.
-				BindingSetpoint(null);
-			}
-			catch {}
+			// A load or binding failure goes on to OnLoad, which closes the dialog, so it never opens
+			// partly bound.
+			// The 50DT group must be loaded before binding, because binding reads the
+			// setpoints from m_Setpoints.
+			LoadSetpoints("50DT");
+			// The id argument is not read by this override, so passing null rebinds every
+			// control.
+			BindingSetpoint(null);
 		}
 
 		/// <summary>
