@@ -157,9 +157,9 @@ namespace M3425AE
                     return false;
                 }
             }
-            // Unlike the 3V0 and VN checks, the VX check runs only when the polarizing choice
-            // itself was changed, not when the function was just enabled.
-            if (pol.IsChanged && pol.Value == 2)
+            // Like the 3V0 and VN checks, the VX check runs when the polarizing choice was changed
+            // or when the function was just enabled.
+            if ((functionStatus || pol.IsChanged) && pol.Value == 2)
             {//67N /VX
                 CSetpoint fun25 = DataSetObj.DataSet.SetpointsSet["25"]["D.E"];
                 DataSetObj.DataSet.DataFlow.LoadData(fun25, 2);
