@@ -34,16 +34,10 @@ namespace M3425AE
 
         protected override void OnInitialize()
         {
-            // Any failure while loading or binding is swallowed, leaving the dialog open with
-            // whatever fields were bound so far.
-            try
-            {
-                LoadSetpoints("81R");
-                this.BindingSetpoint(null);
-            }
-            catch
-            {
-            }
+            // A load or binding failure goes on to OnLoad, which closes the dialog, so it never opens
+            // partly bound.
+            LoadSetpoints("81R");
+            this.BindingSetpoint(null);
         }
 
         protected override void BindingSetpoint(string id)
