@@ -16,13 +16,8 @@ namespace M3425AE
 
         protected override void OnInitialize()
         {
-            try
-            {
-                LoadSetpoints("87");
-                BindingSetpoint(null);
-            }
-            catch 
-            { }
+            LoadSetpoints("87");
+            BindingSetpoint(null);
         }
 
         protected override void BindingSetpoint(string id)
