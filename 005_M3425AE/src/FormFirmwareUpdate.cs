@@ -63,7 +63,7 @@ namespace M3425AE
                 m_DataFlow.LoadData(m_SetpointsSet["COMM"]["ACTIVE"].Register) != 1)
             {
                 CMessages.ShowErrorMessage("Only the front COM1 of the device can be used for firmware update. ");
-                this.Dispose();
+                this.Close();
             }
         }
 
