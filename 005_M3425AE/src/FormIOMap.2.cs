@@ -418,9 +418,9 @@ namespace M3425AE
         private void toolStripButton_Reload_Click(object sender, EventArgs e)
         {
             LoadIOSetpoints();
-            for (int i = 0; i < m_FunctionLabels.Count; i++)
+            for (int i = 0; i < m_SubFunctionLabels.Count; i++)
             {
-                RefreshLink(m_FunctionLabels[i], io[i].InputSetpoint);
+                RefreshLink(m_SubFunctionLabels[i], io[i].InputSetpoint);
             }
             AfterRefreshLinks();
             io.Refresh();

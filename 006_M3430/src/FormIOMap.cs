@@ -393,8 +393,8 @@ namespace M3430
             LoadIOSetpoints();
 
             // Refresh links
-            for (int i = 0; i < m_FunctionLabels.Length; i++)
-                RefreshLink(m_FunctionLabels[ i ], io[ i ].InputSetpoint);
+            for (int i = 0; i < m_SubFunctionLabels.Length; i++)
+                RefreshLink(m_SubFunctionLabels[ i ], io[ i ].InputSetpoint);
 
             io.Refresh();
         }
