@@ -587,9 +587,9 @@ namespace M3425AE {
         private void toolStripButton_Reload_Click(object sender, EventArgs e)
         {
             LoadIOSetpoints();
-            for (int i = 0; i < m_FunctionLabels.Count; i++)
+            for (int i = 0; i < m_SubFunctionLabels.Count; i++)
             {
-                RefreshLink(m_FunctionLabels[i], io[i].InputSetpoint);
+                RefreshLink(m_SubFunctionLabels[i], io[i].InputSetpoint);
             }
             AfterRefreshLinks();
             io.Refresh();
@@ -835,6 +835,9 @@ namespace M3425AE {
 
         private void LED_Click(object sender, EventArgs e)
         {
+            if (!CDataSet.DataSet.Device.AccessControl.CanChangeSettings)
+                return;
+
             int index = (int)((LEDControl)sender).Tag;
             if (((LEDControl)sender).Value == true)
             {
