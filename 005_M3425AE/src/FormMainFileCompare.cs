@@ -1766,21 +1766,17 @@ namespace M3425AE
             // different, and orders them by firmware. It then extracts each file's settings into a
             // temporary .ips file and hands over to BeginCompare. On cancel it returns false
             // without closing, and the Load handler closes the form.
-            string filepath1 = "";
-            string filepath2 = "";
 
             m_datfilename1 = GetFilename("Open - File to Edit or Newer File", "control files (*.dat)|*.dat");
             // An empty name means the dialog was cancelled.
             if (m_datfilename1 == "") {
                 return false;
             }
-            filepath1 = Path.GetDirectoryName(m_datfilename1);
 
             m_datfilename2 = GetFilename("Open - File to Edit or Newer File", "control files (*.dat)|*.dat");
             if (m_datfilename2 == "") {
                  return false;
             }
-            filepath2 = Path.GetDirectoryName(m_datfilename2);
 
             // Only paths with identical text are treated as the same file.
             if (m_datfilename1 == m_datfilename2) {
@@ -1808,6 +1804,9 @@ namespace M3425AE
             // null.
             this.m_firmVersion1 = Firmware_version(m_datfilename1);
             this.m_firmVersion2 = Firmware_version(m_datfilename2);
+            if (string.IsNullOrEmpty(m_firmVersion1) || string.IsNullOrEmpty(m_firmVersion2)) {
+                return false;
+            }
 
             if (CheckFile2OlderOrSame(m_firmVersion1, m_firmVersion2)) {
                 this.m_ipsNewFile = m_datfilename1;
@@ -1818,23 +1817,24 @@ namespace M3425AE
                 this.dispdeviceold = dispdevice2;
             } else {
                 MessageBox.Show("The newer file has been swapped to the edit side!");
-                this.m_ipsNewFile = m_datfilename1;
-                this.m_ipsOldFile = m_datfilename2;
+                this.m_ipsNewFile = m_datfilename2;
+                this.m_ipsOldFile = m_datfilename1;
                 this.m_firmVersionNew = m_firmVersion2;
                 this.m_firmVersionOld = m_firmVersion1;
-                this.dispdevicenew = dispdevice1;
-                this.dispdeviceold = dispdevice2;
+                this.dispdevicenew = dispdevice2;
+                this.dispdeviceold = dispdevice1;
             }
 
-            string devname1 = m_firmVersion1.Contains("150") ? "M-3425AE" : "M-3425A";
+            string devname1 = DisplayDeviceName(dispdevicenew);
+            string devname2 = DisplayDeviceName(dispdeviceold);
             // Each extraction writes a fixed name beside its source, extracted_edit.ips or
             // extracted_reference.ips, so two control files from one folder do not overwrite each
             // other. FormClosed and Save recognise these names.
-            this.m_ipsNewFile = this.GetSetpointsFileFromDatfile(m_ipsNewFile, devname1, filepath1 + "\\extracted_edit.ips", dvname1, this.m_firmVersion1);
+            this.m_ipsNewFile = this.GetSetpointsFileFromDatfile(m_ipsNewFile, devname1, Path.GetDirectoryName(m_ipsNewFile) + "\\extracted_edit.ips", devname1, this.m_firmVersionNew);
             // An empty result means the extraction failed.
             if (m_ipsNewFile == "") return false;
 
-            this.m_ipsOldFile = this.GetSetpointsFileFromDatfile(m_ipsOldFile, devname1, filepath2 + "\\extracted_reference.ips", dvname2, this.m_firmVersion2);
+            this.m_ipsOldFile = this.GetSetpointsFileFromDatfile(m_ipsOldFile, devname2, Path.GetDirectoryName(m_ipsOldFile) + "\\extracted_reference.ips", devname2, this.m_firmVersionOld);
             if (m_ipsOldFile == "") return false;
 
             // From here on BeginCompare and the Load handler work on the extracted .ips files.
@@ -2003,11 +2003,13 @@ namespace M3425AE
         /// <summary>
         /// ExtractBinaryFileFromDatFile replaces CDataSet.DataSet.DataFlow with a fresh local data
         /// flow, so dataFlow below is that new object. The settings it loaded are then written to
-        /// writefilename. Returns false only when an exception is thrown.
+        /// writefilename. Returns false when the extraction fails or an exception is thrown.
         /// </summary>
         private bool ExtractIndividualFiles(string filename, string innerfilename, string writefilename, string dev, string ver) {
             try {
-                this.ExtractBinaryFileFromDatFile(filename, innerfilename, dev, ver);
+                if (this.ExtractBinaryFileFromDatFile(filename, innerfilename, dev, ver) == null) {
+                    return false;
+                }
                 CLocalDataFlow dataFlow = CDataSet.DataSet.DataFlow as CLocalDataFlow;
                 string fileN = writefilename;
                 if (fileN != null) {
