@@ -54,6 +54,7 @@ namespace M3425AE
                 m_Instance.MdiParent = parent;
                 m_Instance.Show();
             }
+            if (m_Instance == null) return;
             m_Instance.BringToFront();
         }
 
@@ -64,6 +65,7 @@ namespace M3425AE
             if (!CDataSet.DataSet.DataFlow.LoadData(m_Setpoints))
             {
                 CMessages.ShowErrorMessage("  Cannot load the settings. Please check the connection. ");
+                m_Instance = null;
                 Dispose();
                 return;
             }

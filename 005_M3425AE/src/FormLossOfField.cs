@@ -59,6 +59,7 @@ namespace M3425AE
                 m_Instance.MdiParent = parent;
                 m_Instance.Show();
             }
+            if (m_Instance == null) return;
             m_Instance.BringToFront();
             // The side panel is re-laid out on every show, not only on first creation.
             m_Instance.splitContainer1_Panel2_SizeChanged(null, null);
@@ -72,6 +73,7 @@ namespace M3425AE
                 if (!CDataSet.DataSet.DataFlow.LoadData(this.m_Setpoints))
                 {
                     CMessages.ShowErrorMessage("  Cannot load the settings. Please check the connection. ");
+                    m_Instance = null;
                     base.Dispose();
                 }
                 else

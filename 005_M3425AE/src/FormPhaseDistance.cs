@@ -28,6 +28,7 @@ namespace M3425AE
                 m_Instance.MdiParent = parent;
                 m_Instance.Show();
             }
+            if (m_Instance == null) return;
             m_Instance.BringToFront();
             m_Instance.splitContainer1_Panel2_SizeChanged(null, null);
         }
@@ -71,6 +72,7 @@ namespace M3425AE
                     Utility.CMessages.ShowErrorMessage("  Cannot load the settings. Please check the connection. ");
                     // The window is disposed before the zones and traces are built, so nothing
                     // below runs after a failed load.
+                    m_Instance = null;
                     base.Dispose();
                 }
                 else
