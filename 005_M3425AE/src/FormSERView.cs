@@ -108,15 +108,15 @@ namespace M3425AE
 				dlg.Filter = "Sequence of events files (*.evt)|*.evt|All files (*.*)|*.*";
 				if(dlg.ShowDialog(this) == DialogResult.OK)
 				{
-					m_Events = new CCollectionBase();
+					CCollectionBase loaded = new CCollectionBase();
 					string strDeviceID = "";
 
 					bool result = true;
 					// Tries the archive format first and falls back to the binary event file
 					// format.
-					if(!CArchive.LoadObjects(dlg.FileName, m_Events, "SER", ref strDeviceID))
+					if(!CArchive.LoadObjects(dlg.FileName, loaded, "SER", ref strDeviceID))
 					{
-						if(!CSequenceEvent.LoadBinaryEventFile(dlg.FileName, m_Events, ref strDeviceID))
+						if(!CSequenceEvent.LoadBinaryEventFile(dlg.FileName, loaded, ref strDeviceID))
 						{
 							ShowLoadErrorMessage();
 							result = false;
@@ -129,6 +129,7 @@ namespace M3425AE
 						// device is named, and an unknown one is reported as a load failure.
 						if(strDeviceID==CDataSet.DataSet.Device.DeviceID.ToString())
 						{
+							m_Events = loaded;
 							InitializeEventView();
 
 							doc = null;
