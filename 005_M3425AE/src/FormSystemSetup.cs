@@ -140,32 +140,38 @@ namespace M3425AE
             int pulse1 = pulse & (~lv);
             // The flow stays locked while the register writes run.
             flow.Lock = true;
-            // Each register is written only when its own byte actually changes.
-            if ((latch1 & 0x00FF) != (latch & 0x00FF))
+            try
             {
-                flow.SaveData(_latch.Register, latch1);
-            }
-
-            if ((pulse1 & 0x00FF) != (pulse & 0x00FF))
-            {
-                flow.SaveData(_pulse.Register, pulse1);
-            }
-
-            if (CIOExt.EnableExtendedIO)
-            {
-                if ((latch1 & 0xFF00) != (latch & 0xFF00))
+                // Each register is written only when its own byte actually changes.
+                if ((latch1 & 0x00FF) != (latch & 0x00FF))
                 {
-                    // The upper byte is shifted down because the extended register holds it on its
-                    // own.
-                    flow.SaveData(_latche.Register, latch1 >> 8);
+                    flow.SaveData(_latch.Register, latch1);
                 }
 
-                if ((pulse1 & 0xFF00) != (pulse & 0xFF00))
+                if ((pulse1 & 0x00FF) != (pulse & 0x00FF))
                 {
-                    flow.SaveData(_pulsee.Register, pulse1 >> 8);
+                    flow.SaveData(_pulse.Register, pulse1);
+                }
+
+                if (CIOExt.EnableExtendedIO)
+                {
+                    if ((latch1 & 0xFF00) != (latch & 0xFF00))
+                    {
+                        // The upper byte is shifted down because the extended register holds it on its
+                        // own.
+                        flow.SaveData(_latche.Register, latch1 >> 8);
+                    }
+
+                    if ((pulse1 & 0xFF00) != (pulse & 0xFF00))
+                    {
+                        flow.SaveData(_pulsee.Register, pulse1 >> 8);
+                    }
                 }
             }
-            flow.Lock = false; 
+            finally
+            {
+                flow.Lock = false;
+            }
         }
 
         private void outputs1_ControlChanged(Control control)
