@@ -88,6 +88,8 @@ namespace M3425AE
 			}
 			catch
 			{
+				if (flow != null)
+					flow.Lock = false;
 			}
 		}
 
@@ -129,6 +131,8 @@ namespace M3425AE
 			}
 			catch
 			{
+				if (flow != null)
+					flow.Lock = false;
 			}
 		}
 
