@@ -129,7 +129,7 @@ namespace M3425AE
             {
                 // Only values below 1000 use FormatString; the prefixed bands above always use
                 // fixed F2 or F3.
-                this.Text = dRet.ToString(m_FormatString);
+                this.Text = m_FormatString == "d" ? dRet.ToString("F0") : dRet.ToString(m_FormatString);
             }
         }
 
