@@ -212,7 +212,7 @@ namespace M3430
                         CSetpoints modbus21Setpoints = CDataSet.DataSet.SetpointsSet["21"];
                         CSetpoints modbus78Setpoints = CDataSet.DataSet.SetpointsSet["78"];
                         //For Localmode, Device 78 only is a dummy 21, so we don't need to merge to 21
-                        if (CDataSet.DataSet.DataFlow.IsLocalMode && fileSetpointsSet["78"] == null && fileSetpointsSet.ID !=null)
+                        if (CDataSet.DataSet.DataFlow.IsLocalMode && fileSetpointsSet != null && fileSetpointsSet["78"] == null && fileSetpointsSet.ID !=null)
                         {
                             CDataSet.DataSet.SetpointsSet.Remove("21");
                             modbus21Setpoints = fileSetpointsSet["21"];
