@@ -167,7 +167,7 @@ namespace M3430
                 }
                 else if (result < 0) { this.m_CalibrationChannelMessage = "Failed to check the calibration status.    "; return false; }
             }
-            catch { }
+            catch { this.m_CalibrationChannelMessage = "Failed to check the calibration status.    "; return false; }
             return true;
         }
         private Boolean OnWaiting(Utility.DialogWorker sender, Object args)
