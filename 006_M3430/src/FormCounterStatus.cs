@@ -243,18 +243,21 @@ namespace M3430 {
 							if (!m_CommDataFlow.Protocol.ResetData(setpoint_y1.Register)) {
 								CMessages.ShowErrorMessage("  Failed to clear the error codes.  ");
 								m_CommDataFlow.Lock		= false;
+								list_ErrorCode.EndUpdate();
 								return;
 							}
 						} else if (i == 5) {
 							if (!m_CommDataFlow.Protocol.ResetData(setpoint_y2.Register)) {
 								CMessages.ShowErrorMessage("  Failed to clear the error codes.  ");
 								m_CommDataFlow.Lock		= false;
+								list_ErrorCode.EndUpdate();
 								return;
 							}
 						} else {
 							if (!m_CommDataFlow.Protocol.ResetData(setpoint_y.Register)) {
 								CMessages.ShowErrorMessage("  Failed to clear the error codes.  ");
 								m_CommDataFlow.Lock		= false;
+								list_ErrorCode.EndUpdate();
 								return;
 							}
 						}
@@ -270,6 +273,7 @@ namespace M3430 {
 
 				// reload
 				if (!CDataSet.DataSet.DataFlow.LoadData(m_Setpoints)) {
+					m_CommDataFlow.Lock		= false;
 					return;
 				}
 				list_ErrorCode.BeginUpdate();
@@ -331,6 +335,7 @@ namespace M3430 {
 						if (m_CommDataFlow.Protocol.ResetData(setpoint_y.Register+i) == false) {
 							CMessages.ShowErrorMessage("  Failed to clear output "+(i+1).ToString()+" counter ");
 							m_CommDataFlow.Lock		= false;
+							list_OutputCounter.EndUpdate();
 							return;
 						}
 						list_OutputCounter.Items[i].Checked = false;
@@ -401,6 +406,7 @@ namespace M3430 {
 						if (m_CommDataFlow.Protocol.ResetData(setpoint_y.Register) == false) {
 							CMessages.ShowErrorMessage("  Failed to clear the system counters.  ");
 							m_CommDataFlow.Lock		= false;
+							list_Counter.EndUpdate();
 							return;
 						}
 						list_Counter.Items[i].Checked = false;
@@ -412,6 +418,7 @@ namespace M3430 {
 
 				// reload
 				if (!CDataSet.DataSet.DataFlow.LoadData(m_Setpoints)) {
+					m_CommDataFlow.Lock		= false;
 					return;
 				}
 				list_Counter.BeginUpdate();
