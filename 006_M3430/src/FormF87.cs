@@ -16,15 +16,10 @@ namespace M3430
         #region FormSetpointBase
         protected override void OnInitialize()
         {
-            try
-            {
-                // A load or binding failure is swallowed here, leaving the dialog open.
-                LoadSetpoints("87");
-                BindingSetpoint(null);
-            }
-            catch
-            {
-            }
+            // A load or binding failure goes on to OnLoad, which closes the dialog, so it never opens
+            // partly bound.
+            LoadSetpoints("87");
+            BindingSetpoint(null);
         }
         protected override void BindingSetpoint(string id)
         {
