@@ -644,8 +644,8 @@ namespace M3430
             doc.BeginSubBlock("CT Correction");
 
             doc.ShowDifference("W2:", "W2.CTR");
-            doc.ShowDifference("W3:", "W2.CTR");
-            doc.ShowDifference("W4:", "W2.CTR");
+            doc.ShowDifference("W3:", "W3.CTR");
+            doc.ShowDifference("W4:", "W4.CTR");
 
             doc.BeginSubBlock("3I0 Current Summing");
 
