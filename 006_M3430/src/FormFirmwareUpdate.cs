@@ -113,7 +113,8 @@ namespace M3430
                 || m_DataFlow.LoadData(m_SetpointsSet["COMM"]["ACTIVE"].Register) != 1)
             {
                 CMessages.ShowErrorMessage("Only the front COM1 of the device can be used for firmware update. ");
-                this.Dispose();
+                this.Close();
+                return;
             }
 
             if (CDeviceControl.DeviceControl.FirmwareVersionContextTag == "74.001")
