@@ -202,7 +202,7 @@ namespace M3430
             this.list.Location = new System.Drawing.Point(10, 28);
             this.list.Margin = new System.Windows.Forms.Padding(48, 22, 48, 22);
             this.list.Name = "list";
-            this.list.Size = new System.Drawing.Size(573, 333);
+            this.list.Size = new System.Drawing.Size(573, 300);
             this.list.TabIndex = 0;
             this.list.UseCompatibleStateImageBehavior = false;
             this.list.View = System.Windows.Forms.View.Details;
@@ -214,10 +214,10 @@ namespace M3430
             // 
             // save
             // 
-            this.save.Location = new System.Drawing.Point(2320, 2548);
+            this.save.Location = new System.Drawing.Point(145, 336);
             this.save.Margin = new System.Windows.Forms.Padding(48, 22, 48, 22);
             this.save.Name = "save";
-            this.save.Size = new System.Drawing.Size(1344, 177);
+            this.save.Size = new System.Drawing.Size(84, 24);
             this.save.TabIndex = 3;
             this.save.Text = "Import";
             this.save.UseVisualStyleBackColor = false;
@@ -226,10 +226,10 @@ namespace M3430
             // cancel
             // 
             this.cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cancel.Location = new System.Drawing.Point(3760, 2548);
+            this.cancel.Location = new System.Drawing.Point(235, 336);
             this.cancel.Margin = new System.Windows.Forms.Padding(48, 22, 48, 22);
             this.cancel.Name = "cancel";
-            this.cancel.Size = new System.Drawing.Size(1344, 177);
+            this.cancel.Size = new System.Drawing.Size(84, 24);
             this.cancel.TabIndex = 2;
             this.cancel.Text = "Cancel";
             this.cancel.UseVisualStyleBackColor = false;
