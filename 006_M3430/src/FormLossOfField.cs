@@ -45,6 +45,7 @@ namespace M3430
                 m_Instance.MdiParent = parent;
                 m_Instance.Show();
             }
+            if (m_Instance == null) return;
 
             m_Instance.BringToFront();
             // Lays out the parameter panel even when an existing form is only brought forward.
@@ -67,6 +68,7 @@ namespace M3430
                     // needs undoing.
                     CMessages.ShowErrorMessage("  Cannot load the settings. Please check the connection. ");
 
+                    m_Instance = null;
                     Dispose();
                     return;
                 }
