@@ -155,7 +155,10 @@ namespace M3430
             }
             catch
             {
-
+                if (null != m_DataFlow)
+                {
+                    m_DataFlow.Lock = false;
+                }
             }
         }
         /// <summary>
