@@ -60,6 +60,7 @@ namespace M3430
         /// </summary>
         private void FormMetering_Load(object sender, System.EventArgs e)
         {
+            bool locked = false;
             try
             {
                 m_DataFlow = CDataSet.DataSet.DataFlow as CCommDataFlow;
@@ -70,6 +71,7 @@ namespace M3430
                     // The lock is held until all five tasks are added and enabled, so the whole
                     // set is registered as one step.
                     m_DataFlow.Lock = true;
+                    locked = true;
 
                     CSetpoints systemSps = CDataSet.DataSet.SetpointsSet["SYSTEM"];
                     systemSps.OnSetpointsChanged += new Setpoints_Event(OnSetpointsChanged);
@@ -120,7 +122,10 @@ namespace M3430
                 }
             }
             catch
-            { }
+            {
+                if (locked)
+                    m_DataFlow.Lock = false;
+            }
         }
 
         private void LoadVTCT()
