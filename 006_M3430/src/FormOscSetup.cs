@@ -119,7 +119,10 @@ namespace M3430
                 communicator.Lock = false;
                 
             }
-            catch{}
+            catch
+            {
+                communicator.Lock = false;
+            }
         }
         public static void OSCClear()
         {
@@ -162,7 +165,10 @@ namespace M3430
                     CMessages.ShowErrorMessage("  Failed to clear oscillograph records.    ");
                 }                    
             }
-            catch{}
+            catch
+            {
+                communicator.Lock = false;
+            }
         }
         private void combo_Partitions_SelectedIndexChanged(object sender, EventArgs e)
         {
