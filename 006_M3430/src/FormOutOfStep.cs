@@ -326,6 +326,7 @@ namespace M3430
 				m_Instance.MdiParent = parent;
 				m_Instance.Show();
 			}
+			if(m_Instance == null) return;
 			m_Instance.BringToFront();
 			// The layout is rerun on every show so the parameter panel fits the current size.
 			m_Instance.splitContainer1_Panel2_SizeChanged(null, null);
@@ -343,6 +344,7 @@ namespace M3430
 					CMessages.ShowErrorMessage("  Cannot load the settings. Please check the connection. ");
 					// If the settings cannot be read, the form is disposed instead of being shown
 					// with no settings.
+					m_Instance = null;
 					Dispose();
 					return;
 				}
