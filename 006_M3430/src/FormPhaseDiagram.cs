@@ -78,7 +78,7 @@ namespace M3430
 
                 // get setpoint collection and phasor collection
                 CSetpoints setpoints = (CSetpoints)CDataSet.DataSet.SetpointsSet["SYSTEM"];
-                m_Phasors = CDataSet.DataSet.Device.PhasorVectors;
+                m_Phasors = CDataSet.DataSet.Device == null? null: CDataSet.DataSet.Device.PhasorVectors;
 
                 // create vector graph object with phasor collection
                 m_VectorGraph = new CVectorsGraph(CDataSet.DataSet.Device == null? null: m_Phasors);
@@ -139,13 +139,17 @@ namespace M3430
 
                     // lock object from deadlock 
                     m_DataFlow.Lock = true;
-                    
-                    // reset PHASOR's data
-                    m_DataFlow.Protocol.ResetData(spPhasor.Next.Register);
-
-                    // Lock is held only around the protocol call and must be released on every
-                    // path.
-                    m_DataFlow.Lock = false;
+                    try
+                    {
+                        // reset PHASOR's data
+                        m_DataFlow.Protocol.ResetData(spPhasor.Next.Register);
+                    }
+                    finally
+                    {
+                        // Lock is held only around the protocol call and must be released on every
+                        // path.
+                        m_DataFlow.Lock = false;
+                    }
 
                     // add communication request for phasor   
                     if (!m_DataFlow.CommTask.IsTaskExist("PHASOR"))
