@@ -35,6 +35,7 @@ namespace M3430
 				m_Instance.MdiParent = parent;
 				m_Instance.Show();
 			}
+			if( m_Instance == null ) return;
 			m_Instance.BringToFront();
 			m_Instance.splitContainer1_Panel2_SizeChanged( null, null );
 		}
@@ -47,6 +48,7 @@ namespace M3430
 				if( !CDataSet.DataSet.DataFlow.LoadData( m_Setpoints ) )
 				{
 					CMessages.ShowErrorMessage( "  Cannot load the settings. Please check the connection. " );
+					m_Instance = null;
 					Dispose();
 					return;
 				}
@@ -382,6 +384,8 @@ namespace M3430
 			public void Erase()
 			{
 				// Keeps the latest point as the sole start of a new trace.
+				if( m_Current < 0 )
+					return;
 				m_Trace[0] = m_Trace[m_Current];
 				m_Current = 0;
 				m_bInitial = true;
