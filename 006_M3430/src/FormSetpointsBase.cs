@@ -129,6 +129,8 @@ namespace M3430
             }
             catch
             {
+                CMessages.ShowLoadSetpointsErrorMessage();
+                Dispose();
             }
         }
 
