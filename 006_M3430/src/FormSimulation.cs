@@ -71,6 +71,11 @@ namespace M3430
         private void FormSimulation_Load(object sender, EventArgs e)
         {
             m_Buffer = new int[256];
+            if (m_DataFlow == null)
+            {
+                BeginInvoke(new MethodInvoker(Close));
+                return;
+            }
             // 49 words: one enable word plus 12 channels (7 current, 5 voltage) of 4 words each.
             ReadData(Address_Enable, 49);
             // Simulation counts as on only when the enable word holds exactly 0x55aa; any other
