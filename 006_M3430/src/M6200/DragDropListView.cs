@@ -334,6 +334,7 @@ namespace M6200
                   // raises OnSubItemChanged.
                   if (e.KeyChar == (char) 27)
                   {
+                        ((Control) sender).Text = m_CurrentItem.SubItems[m_SubitemIndex].Text;
                         ((Control) sender).Hide();
                         return;
                   }
@@ -544,7 +545,7 @@ namespace DeviceDataSet
                     // "9.0".
                     if (string.Compare(firmwareVersion, key) <= 0)
                     {
-                        tag = key;
+                        tag = collectionFirmwareVerion[key];
                         break;
                     }
                 }
