@@ -181,7 +181,7 @@ namespace Relays.Tests
         [Fact]
         public void ConnectReachesTheDeviceWindowOnlyWithTheRightCommAccessCode()
         {
-            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../006_M3430/src/Resources/SetpointsSet.xml");
+            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../M3430/Resources/SetpointsSet.xml");
             using (FormMainFrame main = StartTests.Start())
             using (CRelayStandIn relay = new CRelayStandIn(0, database, 31, "03.01.00", null, 1234))
             {

@@ -21,7 +21,7 @@ namespace Relays.Tests
 
         static CRelayStandIn Relay(string model, int id, string version)
         {
-            CRelayStandIn relay = new CRelayStandIn(0, Path.Combine(Root, model, "src/Resources/SetpointsSet.xml"), id, version);
+            CRelayStandIn relay = new CRelayStandIn(0, Path.Combine(Root, model, "Resources/SetpointsSet.xml"), id, version);
             relay.RestartSeconds = 1;
             relay.Start();
             return relay;
@@ -84,7 +84,7 @@ namespace Relays.Tests
         [Fact]
         public void FirmwareUpdateOverSerialInstallsTheImageAndRestoresTheSetpoints()
         {
-            using (CRelayStandIn relay = Relay("006_M3430", 31, "03.00.00"))
+            using (CRelayStandIn relay = Relay("M3430", 31, "03.00.00"))
             using (FormMainFrame main = Connect(relay, "DEVICE", relay.StartPty()))
             {
                 int pickup = relay.Register("27", "1.PU");
@@ -109,7 +109,7 @@ namespace Relays.Tests
         [Fact]
         public void CalibrationRetrievedToAFileAndRestoredLeavesTheEepromAsItWas()
         {
-            using (CRelayStandIn relay = Relay("006_M3430", 31, "03.01.00"))
+            using (CRelayStandIn relay = Relay("M3430", 31, "03.01.00"))
             using (FormMainFrame main = Connect(relay, "DEVICE"))
             {
                 M3430.CCalibration calibration = new M3430.CCalibration();
@@ -136,7 +136,7 @@ namespace Relays.Tests
         [Fact]
         public void RestoringFrom05FirmwareRescales64SAndOneWaitStateFirmwareTurnsThePhases()
         {
-            using (CRelayStandIn relay = Relay("005_M3425AE", 150, "08.03.00"))
+            using (CRelayStandIn relay = Relay("M3425AE", 150, "08.03.00"))
             using (FormMainFrame main = Connect(relay, "DEVICE"))
             {
                 foreach (string firmware in new[] { "05.01.00", "06.01.00" })
@@ -160,7 +160,7 @@ namespace Relays.Tests
         [Fact]
         public void UtilityWindowFromTheStartCalibratesTheRelay()
         {
-            using (CRelayStandIn relay = Relay("006_M3430", 31, "03.01.00"))
+            using (CRelayStandIn relay = Relay("M3430", 31, "03.01.00"))
             using (FormMainFrame main = Connect(relay, "UTILITY"))
             {
                 Assert.IsType<M3430.Device_Utility>(CDataSet.DataSet.Device);

@@ -38,7 +38,7 @@ namespace Relays.Tests
         /// <summary>Connects the main window to a stand-in of the model, opens the Monitor item with the tag, runs check, closes all.</summary>
         static void Monitor(string module, int id, string version, string tag, Action<CRelayStandIn, Form> check)
         {
-            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../" + module + "/src/Resources/SetpointsSet.xml");
+            string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../" + module + "/Resources/SetpointsSet.xml");
             using (CRelayStandIn relay = new CRelayStandIn(0, database, id, version))
             using (FormMainFrame main = StartTests.Start())
             {
@@ -76,7 +76,7 @@ namespace Relays.Tests
         [Fact]
         public void SecondaryAndPrimaryMeteringShowTheRelaysValues()
         {
-            Monitor("006_M3430", 31, "03.01.00", "METERING", (relay, window) =>
+            Monitor("M3430", 31, "03.01.00", "METERING", (relay, window) =>
             {
                 Label va = Field<Label>(window, "metering_VA"), freq = Field<Label>(window, "metering_Freq");
                 Assert.True(Wait(() => va.Text != "0"));
@@ -86,7 +86,7 @@ namespace Relays.Tests
                 Assert.True(Wait(() => freq.Text != first));
                 Assert.InRange(double.Parse(freq.Text), 59.95, 60.05);
             });
-            Monitor("005_M3425AE", 150, "08.03.00", "PRIMARY", (relay, window) =>
+            Monitor("M3425AE", 150, "08.03.00", "PRIMARY", (relay, window) =>
             {
                 Func<string, double> shown = name =>
                 {
@@ -106,7 +106,7 @@ namespace Relays.Tests
         [Fact]
         public void PhasorAndImpedanceChartsPlaceTheRelaysValues()
         {
-            Monitor("005_M3425AE", 150, "08.03.00", "PHASE", (relay, window) =>
+            Monitor("M3425AE", 150, "08.03.00", "PHASE", (relay, window) =>
             {
                 Label vb = Field<MeteringBox>(window, "metering_VB");
                 Assert.True(Wait(() => vb.Text.EndsWith("-120\u00B0")));
@@ -122,7 +122,7 @@ namespace Relays.Tests
                     Assert.Contains(new[] { -1, 0, 1 }, d => bitmap.GetPixel(p.X + d, p.Y).ToArgb() == color.ToArgb());
                 }
             });
-            Monitor("005_M3425AE", 150, "08.03.00", "DISTANCE", (relay, window) =>
+            Monitor("M3425AE", 150, "08.03.00", "DISTANCE", (relay, window) =>
             {
                 Utility.ChartControl chart = Field<Utility.ChartControl>(window, "chart");
                 MeteringBox rab = Field<MeteringBox>(window, "metering_RAB");
@@ -138,7 +138,7 @@ namespace Relays.Tests
                     Assert.Equal(Field<MeteringBox>(window, "metering_RCA").ForeColor.ToArgb(), bitmap.GetPixel(chart.LogicToX(z.X), chart.LogicToY(z.Y)).ToArgb());
                 }
             });
-            Monitor("005_M3425AE", 150, "08.03.00", "LOSSFIELD", (relay, window) =>
+            Monitor("M3425AE", 150, "08.03.00", "LOSSFIELD", (relay, window) =>
             {
                 // Setup SSSL with Xd 200, Xt 50, Xs 80: the circle spans from -Xd to Xt + Xs.
                 CDataSet.DataSet.SystemSettings.CreateSetting("M3425AE").Add("SSSL", "1,20000,5000,8000");
@@ -161,7 +161,7 @@ namespace Relays.Tests
         [Fact]
         public void FunctionStatusShowsThePickupBitTheRelaySets()
         {
-            Monitor("006_M3430", 31, "03.01.00", "STATUS", (relay, window) =>
+            Monitor("M3430", 31, "03.01.00", "STATUS", (relay, window) =>
             {
                 M3430.CStatusLabel[] labels = Field<GroupBox>(window, "group_Status").Controls.OfType<M3430.CStatusLabel>().ToArray();
                 M3430.CStatusLabel label = labels.First(l => l.BitMask < 32);

@@ -30,7 +30,7 @@ namespace Relays.Tests
 
         static CRelayStandIn Connect(string module, int id, string version, string protocol = "MODBUS")
         {
-            string db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../" + module + "/src/Resources/SetpointsSet.xml");
+            string db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../" + module + "/Resources/SetpointsSet.xml");
             CRelayStandIn relay = new CRelayStandIn(0, db, id, version) { Beco = protocol == "BECO" };
             relay.Start();
             CStringCollection settings = CDataSet.DataSet.SystemSettings.CreateSetting("CONNECT");
@@ -60,7 +60,7 @@ namespace Relays.Tests
             using (FormMainFrame main = StartTests.Start())
             foreach (string protocol in new[] { "MODBUS", "BECO" })
             {
-                CRelayStandIn relay = Connect("005_M3425AE", 150, "08.03.00", protocol);
+                CRelayStandIn relay = Connect("M3425AE", 150, "08.03.00", protocol);
                 string file = Path.GetTempFileName();
                 try
                 {
@@ -99,7 +99,7 @@ namespace Relays.Tests
             {
                 foreach (bool beco in new[] { false, true })
                 {
-                    CRelayStandIn relay = beco ? Connect("006_M3430", 31, "03.01.00", "BECO") : Connect("005_M3425AE", 150, "08.03.00");
+                    CRelayStandIn relay = beco ? Connect("M3430", 31, "03.01.00", "BECO") : Connect("M3425AE", 150, "08.03.00");
                     // In a lower-case folder: the .DAT file goes beside the .cfg.
                     string file = Path.Combine(Path.GetTempPath(), "record.cfg");
                     try
@@ -151,7 +151,7 @@ namespace Relays.Tests
         {
             using (FormMainFrame main = StartTests.Start())
             {
-                CRelayStandIn relay = Connect("005_M3425AE", 150, "08.03.00");
+                CRelayStandIn relay = Connect("M3425AE", 150, "08.03.00");
                 string file = Path.GetTempFileName();
                 try
                 {

@@ -20,7 +20,7 @@ namespace Relays.Tests
         static string Database(int id)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../",
-                id == 150 ? "005_M3425AE" : "006_M3430", "src/Resources/SetpointsSet.xml");
+                id == 150 ? "M3425AE" : "M3430", "Resources/SetpointsSet.xml");
         }
 
         /// <summary>Connects the program to the relay; messages and prompts (password: code) are answered.</summary>
