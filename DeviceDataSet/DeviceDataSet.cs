@@ -214,10 +214,10 @@ namespace DeviceDataSet
                         dataFlow.LoadData(accessSp["PASS4"].Register, intbuffer1, 0, 10);
                         dataFlow.LoadData(accessSp["PASS5"].Register, intbuffer2, 0, 10);
                         dataFlow.LoadData(accessSp["PASS6"].Register, intbuffer3, 0, 10);
-                        string str1 = inttoStr(intbuffer1, 0);
-                        string str2 = inttoStr(intbuffer2, 0);
-                        string str3 = inttoStr(intbuffer3, 0);
-                        AccessControl.AccessExtPasswords = new string[] { str1, str2, str3 };
+                        string password4 = inttoStr(intbuffer1, 0);
+                        string password5 = inttoStr(intbuffer2, 0);
+                        string password6 = inttoStr(intbuffer3, 0);
+                        AccessControl.AccessExtPasswords = new string[] { password4, password5, password6 };
                         return AccessControl.CheckExtAccessLevel(dataFlow);
                     }
                     }
@@ -515,19 +515,19 @@ namespace DeviceDataSet
             MainForm.SuspendLayout();
             form.SuspendLayout();
 
-            foreach (Control var in MainForm.Controls)
+            foreach (Control ctrl in MainForm.Controls)
             {
-                if (!(var is MdiClient))
+                if (!(ctrl is MdiClient))
                 {
-                    var.Visible = false;
+                    ctrl.Visible = false;
                 }
             }
 
-            foreach (Control var in form.Controls)
+            foreach (Control ctrl in form.Controls)
             {
-                if (!(var is MdiClient))
+                if (!(ctrl is MdiClient))
                 {
-                    m_MainFormCollection.Add(var.Name, var);
+                    m_MainFormCollection.Add(ctrl.Name, ctrl);
                 }
             }
 
@@ -553,18 +553,18 @@ namespace DeviceDataSet
         public virtual void SwitchContextToMain()
         {
             MainForm.SuspendLayout();
-            foreach (Control var in m_MainFormCollection)
+            foreach (Control ctrl in m_MainFormCollection)
             {
-                MainForm.Controls.Remove(var);
+                MainForm.Controls.Remove(ctrl);
             }
             m_MainFormCollection.Clear();
 
-            foreach (Control var in MainForm.Controls)
+            foreach (Control ctrl in MainForm.Controls)
             {
-                var.Visible = true;
-                if (var is MenuStrip)
+                ctrl.Visible = true;
+                if (ctrl is MenuStrip)
                 {
-                    MainForm.MainMenuStrip = (MenuStrip)var;
+                    MainForm.MainMenuStrip = (MenuStrip)ctrl;
                 }
             }
             // MainFormTitle must be set beforehand; otherwise the title becomes null.
@@ -713,9 +713,9 @@ namespace DeviceDataSet
             m_InvalidSetpointCount = 0;
             try
             {
-                foreach (CSetpoint var in setpoints)
+                foreach (CSetpoint setpoint in setpoints)
                 {
-                    var.ResetValue();
+                    setpoint.ResetValue();
                 }
             }
             catch { }
@@ -731,20 +731,20 @@ namespace DeviceDataSet
         }
         public override bool SaveData(CSetpoints setpoints)
         {
-            // The flag turns false once any setpoint has changed. The change event fires once per
+            // Turns false once any setpoint has changed. The change event fires once per
             // table, and only when something was stored.
-            bool flag = true;
+            bool nothingChanged = true;
             try
             {
-                foreach (CSetpoint var in setpoints)
+                foreach (CSetpoint setpoint in setpoints)
                 {
-                    if (var.IsChanged)
+                    if (setpoint.IsChanged)
                     {
-                        var.StoreValue();
-                        flag = false;
+                        setpoint.StoreValue();
+                        nothingChanged = false;
                     }
                 }
-                if (!flag)
+                if (!nothingChanged)
                 {
                     setpoints.IsSetpointChanged = true;
                     if (setpoints.OnSetpointsChanged != null)

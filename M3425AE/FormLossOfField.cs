@@ -277,20 +277,20 @@ namespace M3425AE
                 string str = collection["SSSL"];
                 if (str != null)
                 {
-                    string[] strArray = str.Split(new char[] { ',' });
+                    string[] fields = str.Split(new char[] { ',' });
                     // With fewer than four comma-separated fields, the circle stays disabled. Only
                     // the exact text "1" in the first field enables it.
-                    if (strArray.Length >= 4)
+                    if (fields.Length >= 4)
                     {
-                        this.m_ZoneSSSL.Enabled = strArray[0] == "1";
-                        int num = int.Parse(strArray[1]);
-                        int num2 = int.Parse(strArray[2]);
-                        int num3 = int.Parse(strArray[3]);
-                        // Offset is (-a + c + b) / 200, the centre Y, and R is (a + c + b) / 200,
-                        // so the circle spans from -a / 100 to (b + c) / 100. For example, a=1000,
-                        // b=500, c=300 gives centre Y -1.0 and R 9.0: from -10.0 to 8.0.
-                        this.m_ZoneSSSL.Offset = ((-num + num3) + num2) / 200f;
-                        this.m_ZoneSSSL.R = ((num + num3) + num2) / 200f;
+                        this.m_ZoneSSSL.Enabled = fields[0] == "1";
+                        int xd = int.Parse(fields[1]);
+                        int xt = int.Parse(fields[2]);
+                        int xs = int.Parse(fields[3]);
+                        // Offset is (-xd + xs + xt) / 200, the centre Y, and R is (xd + xs + xt) / 200,
+                        // so the circle spans from -xd / 100 to (xt + xs) / 100. For example, xd=1000,
+                        // xt=500, xs=300 gives centre Y -1.0 and R 9.0: from -10.0 to 8.0.
+                        this.m_ZoneSSSL.Offset = ((-xd + xs) + xt) / 200f;
+                        this.m_ZoneSSSL.R = ((xd + xs) + xt) / 200f;
                         this.m_ZoneSSSL.Origin.X = 0f;
                         this.m_ZoneSSSL.Origin.Y = this.m_ZoneSSSL.Offset;
                     }
@@ -304,9 +304,9 @@ namespace M3425AE
             // revolution, tracing an 80 by 70 ellipse.
             this.m_Angle = (this.m_Angle + 0x80) & 0xffff;
             double d = (this.m_Angle * 3.1415926535897931) / 0x8000;
-            float num2 = (float)Math.Cos(d);
-            float num3 = (float)Math.Sin(d);
-            this.m_Trace1.Add(80f * num2, 70f * num3);
+            float cos = (float)Math.Cos(d);
+            float sin = (float)Math.Sin(d);
+            this.m_Trace1.Add(80f * cos, 70f * sin);
             this.chart.Invalidate();
         }
 
@@ -791,8 +791,8 @@ namespace M3425AE
                     float x = c.XAxis.LogicMin;
                     float logicMax = c.XAxis.LogicMax;
                     float y = x * tan;
-                    float num5 = logicMax * tan;
-                    c.DrawLine(Pens.Orange, x, y, logicMax, num5);
+                    float yMax = logicMax * tan;
+                    c.DrawLine(Pens.Orange, x, y, logicMax, yMax);
                 }
             }
 

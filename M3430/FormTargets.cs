@@ -438,13 +438,13 @@ namespace M3430
                 int pos = 2;
                 for (int i = 0; i < subFunctions.Count; i++)
                 {
-                    int flag = subFunctions[i].BitField;
+                    int bitField = subFunctions[i].BitField;
                     // Each function's BitField packs a word index in its upper bits and a bit
                     // number in its low four bits. Pickup flags start at word 2 and operate flags
                     // two words later, so the pickup block is two words long. Example: BitField
                     // 0x13 tests mask 0x0008 in word 3 for pickup and in word 5 for operate.
-                    bool picked = (0 != (targetData[pos + (flag >> 4)] & (1 << (flag & 0x0f))));
-                    bool operated = (0 != (targetData[pos + 2 + (flag >> 4)] & (1 << (flag & 0x0f))));
+                    bool picked = (0 != (targetData[pos + (bitField >> 4)] & (1 << (bitField & 0x0f))));
+                    bool operated = (0 != (targetData[pos + 2 + (bitField >> 4)] & (1 << (bitField & 0x0f))));
 
                     if (picked || operated)
                     {
