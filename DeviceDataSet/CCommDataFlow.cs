@@ -1,3 +1,4 @@
+using System;
 using Communication;
 using Setpoint;
 using System.Windows.Forms;
@@ -239,27 +240,21 @@ namespace DeviceDataSet
         }
 
         /// <summary>
-        /// This function will load all the data in an integer array.
-        /// Note that this function access the communication task directly.
+        /// Runs one transfer with Busy raised and the lock taken, unless the caller already holds
+        /// it; nested calls made while an outer operation holds the lock leave it in place. Both are
+        /// released even when the protocol throws.
         /// </summary>
-        /// <param name="register"></param>
-        /// <param name="data"></param>
-        /// <returns></returns>
-        public override bool LoadData(int register, int[] data)
+        private T SingleTransfer<T>(Func<T> transfer)
         {
-            // Remember whether the caller already holds the lock, so only a lock taken here is
-            // released. Nested calls made while an outer operation holds the lock leave it in
-            // place. The other single transfers use the same bracket.
             bool bLocked = Lock;
             if (!bLocked)
             {
                 Lock = true;
             }
-            bool bResult;
             try
             {
                 Busy = true;
-                bResult = Protocol.ReadData(register, data, data.Length);
+                return transfer();
             }
             finally
             {
@@ -269,7 +264,18 @@ namespace DeviceDataSet
                     Lock = false;
                 }
             }
-            return bResult;
+        }
+
+        /// <summary>
+        /// This function will load all the data in an integer array.
+        /// Note that this function access the communication task directly.
+        /// </summary>
+        /// <param name="register"></param>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        public override bool LoadData(int register, int[] data)
+        {
+            return SingleTransfer(() => Protocol.ReadData(register, data, data.Length));
         }
 
         /// <summary>
@@ -280,28 +286,9 @@ namespace DeviceDataSet
         /// <returns></returns>
         public override int LoadData(int register)
         {
-            bool bLocked = Lock;
-            if (!bLocked)
-            {
-                Lock = true;
-            }
-            int nResult;
-            try
-            {
-                Busy = true;
-                // Unlike LoadData(CSetpoint), the raw result is handed back as is, so the caller must
-                // judge it.
-                nResult = Protocol.ReadData(register);
-            }
-            finally
-            {
-                Busy = false;
-                if (!bLocked)
-                {
-                    Lock = false;
-                }
-            }
-            return nResult;
+            // Unlike LoadData(CSetpoint), the raw result is handed back as is, so the caller must
+            // judge it.
+            return SingleTransfer(() => Protocol.ReadData(register));
         }
 
         /// <summary>
@@ -312,32 +299,17 @@ namespace DeviceDataSet
         /// <returns></returns>
         public override bool LoadData(CSetpoint setpoint)
         {
-            bool bLocked = Lock;
-            if (!bLocked)
+            return SingleTransfer(() =>
             {
-                Lock = true;
-            }
-            int nResult;
-            try
-            {
-                Busy = true;
-                nResult = Protocol.ReadData(setpoint.Register);
+                int nResult = Protocol.ReadData(setpoint.Register);
                 // A negative result marks a failed read. The setpoint keeps its previous value and
                 // false is returned.
                 if (nResult >= 0)
                 {
                     setpoint.LoadFromDevice(nResult);
                 }
-            }
-            finally
-            {
-                Busy = false;
-                if (!bLocked)
-                {
-                    Lock = false;
-                }
-            }
-            return nResult >= 0;
+                return nResult >= 0;
+            });
         }
         
         /// <summary>
@@ -351,27 +323,8 @@ namespace DeviceDataSet
         /// <returns></returns>
         public override bool LoadData(int register, int[] data, int start, int length)
         {
-            bool bLocked = Lock;
-            if (!bLocked)
-            {
-                Lock = true;
-            }
-            bool bResult;
-            try
-            {
-                Busy = true;
-                // start + length must fit inside data; nothing here checks it.
-                bResult = Protocol.ReadData(register, data, start, length);
-            }
-            finally
-            {
-                Busy = false;
-                if (!bLocked)
-                {
-                    Lock = false;
-                }
-            }
-            return bResult;
+            // start + length must fit inside data; nothing here checks it.
+            return SingleTransfer(() => Protocol.ReadData(register, data, start, length));
         }
 
         /// <summary>
@@ -411,26 +364,7 @@ namespace DeviceDataSet
         /// <returns></returns>
         public override bool SaveData(int register, int data)
         {
-            bool bLocked = Lock;
-            if (!bLocked)
-            {
-                Lock = true;
-            }
-            bool bResult;
-            try
-            {
-                Busy = true;
-                bResult = Protocol.WriteData(register, data);
-            }
-            finally
-            {
-                Busy = false;
-                if (!bLocked)
-                {
-                    Lock = false;
-                }
-            }
-            return bResult;
+            return SingleTransfer(() => Protocol.WriteData(register, data));
         }
         
         /// <summary>
@@ -446,17 +380,11 @@ namespace DeviceDataSet
             {
                 return false;
             }
-            bool bLocked = Lock;
-            if (!bLocked)
+            return SingleTransfer(() =>
             {
-                Lock = true;
-            }
-            bool bResult = true;
-            try
-            {
-                Busy = true;
                 // An unchanged setpoint is skipped and still counts as success, unless ForceWrite is
                 // set.
+                bool bResult = true;
                 if (setpoint.IsChanged || m_ForceWrite)
                 {
                     bResult = Protocol.WriteData(setpoint.Register, setpoint.Value);
@@ -466,16 +394,8 @@ namespace DeviceDataSet
                         setpoint.StoreValue();
                     }
                 }
-            }
-            finally
-            {
-                Busy = false;
-                if (!bLocked)
-                {
-                    Lock = false;
-                }
-            }
-            return bResult;
+                return bResult;
+            });
         }
 
         /// <summary>
