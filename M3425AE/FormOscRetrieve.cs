@@ -253,14 +253,13 @@ namespace M3425AE
                             {
                                 // Each Modbus reply is 130 bytes, of which bytes 2..129 are the
                                 // 128-byte payload. There are up to three attempts per block; if
-                                // all three fail, the loop carries on with whatever the buffer
-                                // last held.
+                                // all three fail, the download fails.
                                 protocol.ReadBlock(1686, streamx.GetBuffer(), 0, 130);
                                 j = 3;
                             }
                             catch (Exception)
                             {
-                                j++;
+                                if (++j == 3) throw;
                             }
                         }
                         Thread.Sleep(30);
@@ -296,15 +295,15 @@ namespace M3425AE
                             try
                             {
                                 // Each block lands at offset 128 * block in the padded stream. Up
-                                // to three attempts are made, and a block that fails all three is
-                                // left as it was.
+                                // to three attempts are made, and a block that fails all three
+                                // fails the download.
                                 protocol.ReadFileBlock(record.Register + m_SelectedIndex, block,
                                     stream.GetBuffer(), 128, 128 * block);
                                 j = 3;
                             }
                             catch (Exception)
                             {
-                                j++;
+                                if (++j == 3) throw;
                             }
                         }
                         if (sender != null)
@@ -352,14 +351,15 @@ namespace M3425AE
                 // FILETYPE 0 produces the .cfg file and 1 the .DAT file. The data file is only
                 // requested once the configuration file was read successfully.
                 protocol.WriteData(histcfg.Register, 0);
-                if (ReadComtradeFile(sender, m_FileName))
+                bool result = ReadComtradeFile(sender, m_FileName);
+                if (result)
                 {
                     protocol.WriteData(histcfg.Register, 1);
                     // Only the extension is swapped, so the .DAT file lands beside the .cfg.
-                    ReadComtradeFile(sender, Path.ChangeExtension(m_FileName, ".DAT"));
+                    result = ReadComtradeFile(sender, Path.ChangeExtension(m_FileName, ".DAT"));
                 }
                 protocol.EnableException = false;
-                return true;
+                return result;
             }
             catch { }
             protocol.EnableException = false;
@@ -376,8 +376,7 @@ namespace M3425AE
             CSetpoint spCount = m_Setpoints["CTSPCOUNT"];
 
             int numBlocks = protocol.ReadData(block.Register);
-            // The device reports no blocks, so nothing is written and the caller skips the data
-            // file.
+            // The device reports no blocks, so nothing is written and the download fails.
             if (numBlocks < 1)
             {
                 return false;
@@ -417,7 +416,7 @@ namespace M3425AE
                     }
                     catch (Exception)
                     {
-                        j++;
+                        if (++j == 3) throw;
                     }
                 }
                 // Bytes 0-1 of each reply are the length header, so only bytes 2 onward are file

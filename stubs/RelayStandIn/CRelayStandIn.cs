@@ -31,6 +31,8 @@ namespace RelayStandIn
         private readonly int m_ExtUnlockRegister;
         private TcpListener m_Listener;
         private byte m_NextException;
+        private int m_FailReadRegister = -1;
+        private int m_FailReadAfter;
 
         /// <summary>
         /// Loads the database (when given), then sets the identity registers, PASS3, ADDRESS and the comm lock.
@@ -99,6 +101,16 @@ namespace RelayStandIn
             lock (m_Lock)
             {
                 m_NextException = code;
+            }
+        }
+
+        /// <summary>Test hook: Modbus reads that start at <paramref name="register"/> get exception 4 once <paramref name="after"/> of them were answered (-1 cancels).</summary>
+        public void FailReads(int register, int after)
+        {
+            lock (m_Lock)
+            {
+                m_FailReadRegister = register;
+                m_FailReadAfter = after;
             }
         }
 
@@ -378,6 +390,10 @@ namespace RelayStandIn
                         if (count < 1 || count > 125 || register + count > 65536)
                         {
                             return ExceptionReply(request, ExceptionIllegalValue);
+                        }
+                        if (register == m_FailReadRegister && m_FailReadAfter-- <= 0)
+                        {
+                            return ExceptionReply(request, 0x04);
                         }
                         OnRead(register, count);
                         byte[] values = new byte[3 + 2 * count];

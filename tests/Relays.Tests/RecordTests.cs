@@ -137,6 +137,45 @@ namespace Relays.Tests
             }
         }
 
+        [Fact]
+        public void OscillographDownloadThatLosesBlocksFailsAndWritesNoFile()
+        {
+            using (FormMainFrame main = StartTests.Start())
+            {
+                foreach (bool beco in new[] { false, true })
+                {
+                    CRelayStandIn relay = Connect("M3425AE", 150, "08.03.00", beco ? "BECO" : "MODBUS");
+                    string file = Path.Combine(Path.GetTempPath(), "lost.cfg");
+                    try
+                    {
+                        MessageBoxes.Answer(DialogResult.Yes, M3430.FormOscSetup.OSCTrigger);
+                        Form form = new M3425AE.FormOscRetrieve();
+                        form.Show();
+                        Set(form, "m_FileName", file);
+                        if (!beco)
+                        {
+                            // No block of the native record comes; then the Comtrade file stops after its first block.
+                            relay.FailReads(0x696, 0);
+                            Assert.False((bool)Call(form, "OnDownloadingOSC", null, null));
+                            relay.FailReads(relay.Register("OSCDownload", "CTREQUEST"), 1);
+                            Assert.False((bool)Call(form, "OnDownloadingComtrade", null, null));
+                            relay.FailReads(-1, 0);
+                        }
+                        // The record is cleared after the list was read.
+                        MessageBoxes.Answer(DialogResult.Yes, M3430.FormOscSetup.OSCClear);
+                        Assert.False((bool)Call(form, beco ? "OnDownloadingOSC" : "OnDownloadingComtrade", null, null));
+                        form.Close();
+                        Assert.False(File.Exists(file));
+                    }
+                    finally
+                    {
+                        File.Delete(file);
+                        Disconnect(relay);
+                    }
+                }
+            }
+        }
+
         class Download : M3425AE.CDownloadProfiles
         {
             public M3425AE.CProfiles Run()
