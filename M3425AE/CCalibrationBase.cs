@@ -279,7 +279,7 @@ namespace M3425AE
 
         /// <summary>
         /// Refuses data from a relay with a different nominal current or frequency; a missing value
-        /// counts as a match.
+        /// counts as a match, and a file without the system section cannot be checked and is refused.
         /// </summary>
         protected virtual bool OnBeforeRestore()
         {
@@ -328,7 +328,10 @@ namespace M3425AE
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                return false;
+            }
 
             return true;
         }

@@ -120,6 +120,14 @@ namespace Relays.Tests
                 calibration.WriteEEPROM(128 + 21, 0);
                 Answer(DialogResult.No, file, () => Assert.True(new M3430.CCalibration().RestoreCalibrationData()));
                 Assert.Equal(47, relay.Eeprom(128 + 21));
+                // A file without the system section cannot be checked against the relay.
+                CCollectionBase data = new CCollectionBase(), cells = new CCollectionBase();
+                data.Add("DATA", cells);
+                for (int i = 0; i < 22; i++)
+                    cells.Add(i.ToString(), 0);
+                Assert.True(CArchive.SaveObjects(file, data, "CALIBRATION", "31"));
+                Answer(DialogResult.No, file, () => Assert.False(new M3430.CCalibration().RestoreCalibrationData()));
+                Assert.Equal(47, relay.Eeprom(128 + 21));
                 File.Delete(file);
             }
         }
