@@ -181,10 +181,10 @@ namespace M3425AE
             }
             catch
             {
+                return false;
             }
 
-            // This is reached when the result check is off or an exception was caught, and both
-            // count as success.
+            // This is reached when the result check is off, which counts as success.
             return true;
         }
 
