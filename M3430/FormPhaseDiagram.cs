@@ -63,6 +63,7 @@ namespace M3430
                 m_Instance.MdiParent = parent;
                 m_Instance.Show();
             }
+            if (m_Instance == null) return;
 
             m_Instance.BringToFront();
 
@@ -184,7 +185,11 @@ namespace M3430
                 // attach to system event since it may be changed duting run
                 setpoints.OnSetpointsChanged += OnSetpointsChanged;
             }
-            catch {}
+            catch
+            {
+                m_Instance = null;
+                Dispose();
+            }
         }
 
         // callback function for SYSTEM changed
