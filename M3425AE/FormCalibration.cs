@@ -181,6 +181,7 @@ namespace M3425AE
             }
             catch
             {
+                Utility.CMessages.ShowErrorMessage(m_CalibrationChannelMessage);
                 return false;
             }
 
