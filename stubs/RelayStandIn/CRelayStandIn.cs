@@ -18,6 +18,7 @@ namespace RelayStandIn
     {
         private const byte ExceptionIllegalFunction = 0x01;
         private const byte ExceptionIllegalValue = 0x03;
+        private const byte ExceptionDeviceFailure = 0x04;
 
         private readonly object m_Lock = new object();
         private readonly ushort[] m_Registers = new ushort[65536];
@@ -104,7 +105,7 @@ namespace RelayStandIn
             }
         }
 
-        /// <summary>Test hook: Modbus reads that start at <paramref name="register"/> get exception 4 once <paramref name="after"/> of them were answered (-1 cancels).</summary>
+        /// <summary>Test hook: Modbus reads that start at <paramref name="register"/> get a device failure exception once <paramref name="after"/> of them were answered (-1 cancels).</summary>
         public void FailReads(int register, int after)
         {
             lock (m_Lock)
@@ -393,7 +394,7 @@ namespace RelayStandIn
                         }
                         if (register == m_FailReadRegister && m_FailReadAfter-- <= 0)
                         {
-                            return ExceptionReply(request, 0x04);
+                            return ExceptionReply(request, ExceptionDeviceFailure);
                         }
                         OnRead(register, count);
                         byte[] values = new byte[3 + 2 * count];
